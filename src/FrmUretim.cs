@@ -2,14 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using DevExpress.XtraPrinting;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using MessagingToolkit.QRCode.Codec;
 //////(Print Button)////
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 
 namespace RenlaTo
 {

@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraPrinting;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,8 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Serialization;
 
 namespace RenlaTo
 {

@@ -1,6 +1,5 @@
 namespace RenlaTo
 {
-    using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using MessagingToolkit.QRCode.Codec;
     using System;

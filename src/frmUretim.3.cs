@@ -9,8 +9,6 @@ using System.Net.Sockets;
 using DevExpress.XtraEditors;
 using System.IO.Ports;
 
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 using MessagingToolkit.QRCode.Codec;
 
