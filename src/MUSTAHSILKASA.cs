@@ -198,7 +198,7 @@ namespace RenlaTo
                 SqlCommand KOMUTSATIRI = new SqlCommand("DELETE FROM ZZZ_MUSTAHSILKASA WHERE TAKIPGUID=@TAKIPGUID AND BARKOD=@BARKOD", baglanti);
                 KOMUTSATIRI.Parameters.AddWithValue("@TAKIPGUID", (object)TAKIPGUD ?? "");
                 KOMUTSATIRI.Parameters.AddWithValue("@BARKOD", (object)BARKOD ?? "");
-                KOMUTSATIRI.ExecuteNonQuery();
+                sonuc = KOMUTSATIRI.ExecuteNonQuery() > 0;
                 baglanti.Close();
             }
             catch

@@ -84,8 +84,8 @@ namespace RenlaTo
                 // Kept as a guard so that an empty path never reaches the exporter.
                 if (dialog.FileName != "")
                 {
-                    // Tab index selects the grid: tab 0 exports gridControl1 through tab 6
-                    // exporting gridControl7. A tab added or reordered must keep this mapping in
+                    // Tab index selects the grid: tab 0 exports gridControl1 through tab 9
+                    // exporting gridControl10. A tab added or reordered must keep this mapping in
                     // every export handler, or the wrong grid is written.
                     if (tabControl1.SelectedIndex == 0)
                     {
@@ -115,6 +115,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToPdf(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToPdf(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToPdf(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToPdf(dialog.FileName);
                 }
             }
         }
@@ -157,6 +160,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToCsv(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToCsv(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToCsv(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToCsv(dialog.FileName);
                 }
             }
         }
@@ -199,6 +205,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToRtf(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToRtf(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToRtf(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToRtf(dialog.FileName);
                 }
             }
         }
@@ -242,6 +251,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToXls(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToXls(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToXls(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToXls(dialog.FileName);
                 }
             }
         }
@@ -284,6 +296,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToXlsx(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToXlsx(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToXlsx(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToXlsx(dialog.FileName);
                 }
             }
         }
@@ -336,6 +351,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToHtml(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToHtml(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToHtml(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToHtml(dialog.FileName);
                 }
             }
         }
@@ -378,6 +396,9 @@ namespace RenlaTo
                     {
                         gridControl7.ExportToText(dialog.FileName);
                     }
+                    else if (tabControl1.SelectedIndex == 7) gridControl8.ExportToText(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 8) gridControl9.ExportToText(dialog.FileName);
+                    else if (tabControl1.SelectedIndex == 9) gridControl10.ExportToText(dialog.FileName);
                 }
             }
         }

@@ -345,6 +345,7 @@ namespace RenlaTo
                 if (lvDetay.Items[ix].Selected)
                 {
                     String isemriNumarasi = lvDetay.Items[ix].SubItems[1].Text;
+                    secilenIsEmriNumarasi = isemriNumarasi;
                     String siparisNumarasi = "";
                     String siparisNumarasiKisa = "";
                     String stokKodu = lvDetay.Items[ix].SubItems[2].Text;
@@ -546,6 +547,11 @@ namespace RenlaTo
 
                 if (ZorunluAlanKontrolleri() && ZorunluAlanKontrolleri2())
                 {
+                    etiketNumarasi = sonKaldigiSira().ToString();
+                    // dbo.fn_nvarcharToInt gives the number after a slip (its other callers read it as
+                    // YENINUMARA), so this is the new slip; "" means none yet. Slips have fifteen digits.
+                    frmBarcode.fisNo = norvelia.sagdanOkuSagaDayali("000000000000000" + norvelia.DegerBosIse(uretimFisNoAl(), "1"), 15);
+                    frmBarcode.isEmriNo = secilenIsEmriNumarasi;
                     frmBarcode.formUretimKaydiIcinmiAcildi = true;
                     frmBarcode.etiketyazdirilsinmi = false;
                     frmBarcode.formKapansinmi = true;
@@ -596,6 +602,16 @@ namespace RenlaTo
                     // new scale read is needed before the next label.
                     frmGb.ShowDialog();
 
+                    if (etiketUretimeKayitEdildimi(etiketNumarasi))
+                    {
+                        // The new label is recorded, so the old one of a rework is taken back.
+                        if (isemriTipiReworkIslemimi)
+                            etiketSilRework(txtSecilenEtiketNumarasi.Text, etiketNumarasi);
+                        lblDepoMesaj.Text = etiketNumarasi + " Numaralı Etiket Kaydedildi.";
+                        isEmirleriListele();
+                    }
+                    else
+                        lblDepoMesaj.Text = "Etiket Kaydedilemedi. Bilgi İşleme Bilgi Veriniz.";
                     btnBarkodOlustur.Enabled = false;
                 }
             }

@@ -40,7 +40,7 @@ namespace RenlaTo
                 txtSecilenEtiketNumarasi.Focus();
                 return durum = false;
             }
-            else if (isemriTipiReworkIslemimi && etiketBulundumu(txtSecilenEtiketNumarasi.Text) == false)
+            else if (isemriTipiReworkIslemimi && etiketVarmi(txtSecilenEtiketNumarasi.Text) == false)
             {
                 lblTeraziMesaj.Text = "Etiket Bulunamadı.";
                 return durum = false;
@@ -294,7 +294,7 @@ namespace RenlaTo
             {
                 // Only a reply that carries a unit and is not already in "ST,GS" form gets wrapped
                 // as "ST,GS,-,<reply>,0". The wrapped text then splits into at least five fields,
-                // so field 4 holds the weight.
+                // so field 3 holds the weight.
                 if ((messageTerazidenOkunanBilgiTerazi.Contains("kg") == true
                     || messageTerazidenOkunanBilgiTerazi.Contains("KG") == true) &&
                     messageTerazidenOkunanBilgiTerazi.Contains("ST,GS") == false)
@@ -327,27 +327,27 @@ namespace RenlaTo
                 // that flow cannot be relied on.
                 txtTerazidenOkunanDeger.Text = messageTerazidenOkunanBilgi + ",0";
             }
-            // For example, "ST,GS,-,     1 004 kg,0" with ",0" appended splits into six fields.
-            // Field 4 is "0" here, not the weight, while the five-field form without the suffix
-            // has the weight in field 3.
+            // For example, "ST,GS,-,     1 004 kg,0" splits into five fields, and with ",0" appended
+            // into six. The weight is field 3 in both, and in the four-field form without the
+            // suffix; field 4 is "0".
             string[] teraziDegerleri = messageTerazidenOkunanBilgi.Split(',');
             string kendininUretimKontrol = "";
             try
             {
                 if (teraziDegerleri.Length == 6)
                 {
-                    kendininUretimKontrol = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    kendininUretimKontrol = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
                 else if (teraziDegerleri.Length == 5)
                 {
                     //ST,GS,-,     1 004 kg,0
-                    kendininUretimKontrol = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    kendininUretimKontrol = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
 
                 else if (teraziDegerleri.Length == 4)
                 {
                     //ST,GS,-,     1 215 kg
-                    kendininUretimKontrol = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    kendininUretimKontrol = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
                 else if (teraziDegerleri.Length == 3)
                 {
@@ -356,7 +356,7 @@ namespace RenlaTo
                 }
                 else
                 {
-                    // Every branch reads index 4, so a reply with fewer than five comma fields
+                    // Other lengths read index 4, so a reply with fewer than five comma fields
                     // throws and the catch leaves the value empty, which later disables the label
                     // button.
                     kendininUretimKontrol = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
