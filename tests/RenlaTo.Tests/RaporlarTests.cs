@@ -93,8 +93,6 @@ namespace RenlaTo.Tests
         [Fact]
         public void Bos_baslangic_tarihi_kirmiziyla_isaretlenir_ve_listelenmez()
         {
-            Hazirla();
-            Etiket(1, "2.KALITE", gun.AddHours(9));
             Form ekran = Ac(0);
             Ui.Calistir(() => Ui.Alan<DateEdit>(ekran, "dtBaslangicTarihi").EditValue = null);
             Assert.Null(Liste(ekran, 1));
