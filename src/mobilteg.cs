@@ -60,19 +60,19 @@ namespace RenlaTo
         /// </summary>
         public bool ikinciKaliteEtiketVarmi(string etiket)
         {
-            return kayitVarmi("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@etiket AND GIRISCIKISTIPI='G' AND SILINDIMI=0 AND ISEMRITIPI LIKE '%2.KALITE%'", etiket);
+            return kayitVarmi("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@deger AND GIRISCIKISTIPI='G' AND SILINDIMI=0 AND ISEMRITIPI LIKE '%2.KALITE%'", etiket);
         }
 
         /// <summary>The label already has a live exit row on a dispatch note.</summary>
         public bool ikinciKaliteEtiketiCikisiVarmi(string etiket)
         {
-            return kayitVarmi("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@etiket AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND SILINDIMI=0", etiket);
+            return kayitVarmi("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@deger AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND SILINDIMI=0", etiket);
         }
 
         /// <summary>The table or view exists.</summary>
         public bool tabloVarmi(string tabloAdi)
         {
-            return kayitVarmi("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@etiket", tabloAdi);
+            return kayitVarmi("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@deger", tabloAdi);
         }
 
         bool kayitVarmi(string sorgu, string deger)
@@ -81,7 +81,7 @@ namespace RenlaTo
             {
                 baglanti.Open();
                 SqlCommand komut = new SqlCommand(sorgu, baglanti);
-                komut.Parameters.AddWithValue("@etiket", deger);
+                komut.Parameters.AddWithValue("@deger", deger);
                 return Convert.ToInt32(komut.ExecuteScalar()) > 0;
             }
         }
