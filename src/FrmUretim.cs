@@ -54,6 +54,7 @@ namespace RenlaTo
                 txtStokKodu.Text = frmGiris.parametreAktifStokKoduHammadde;
             else if (isemriTipi == "2.KALITE")
                 txtStokKodu.Text = frmGiris.parametreAktifStokKoduKalite2;
+            txtStokAdi.Text = stokAdiBul(txtStokKodu.Text);
             btnEtiketSec.Enabled = isemriTipiReworkIslemimi;
             if (terazibaglantiTesti())
                 SeriPorttanVeriOku();
@@ -107,6 +108,25 @@ namespace RenlaTo
                 con.Close();
             }
             catch { con.Close(); }
+        }
+
+        /// <summary>The name of the stock card, or "" when there is none.</summary>
+        private string stokAdiBul(string stokKodu)
+        {
+            string stokAdi = "";
+            SqlConnection con = new SqlConnection(frmGiris.connString);
+            try
+            {
+                con.Open();
+                SqlCommand cmd = new SqlCommand("SELECT dbo.TRK(STOK_ADI) AS STOK_ADI FROM TBLSTSABIT WHERE STOK_KODU=@stokkodu", con);
+                cmd.Parameters.AddWithValue("@stokkodu", stokKodu);
+                object sonuc = cmd.ExecuteScalar();
+                if (sonuc != null)
+                    stokAdi = sonuc.ToString();
+                con.Close();
+            }
+            catch { con.Close(); }
+            return stokAdi;
         }
 
         /// <summary>

@@ -50,6 +50,9 @@ namespace RenlaTo
         public static string traceNumber = "";
         public static string traceLotNo = "";
         public static string uretici = "";
+        // Raw material: the fruit's colour and the truck's trips.
+        public static string renk = "";
+        public static string turSayisi = "";
         // The work order ("" when none was picked) and the production slip of the recording.
         public static string isEmriNo = "";
         public static string fisNo = "";
@@ -106,7 +109,7 @@ namespace RenlaTo
             isEmriTipi = unvan = siparisNo = stokAdi = stokKodu = birimCevrim = brutAgirlik = netAgirlik = "";
             uretimSaati = uretimTarihi = bolgeKodu = depoKodu = QRCODEDATA = plaka = cesit = etiketNumarasi = "";
             lotNo = uretim = kalite = vardiya = seleAciklama = secilenPalet = secilenTransPalet = "";
-            traceNumber = traceLotNo = uretici = isEmriNo = fisNo = "";
+            traceNumber = traceLotNo = uretici = isEmriNo = fisNo = renk = turSayisi = "";
         }
 
         private string[] etiketSatirlari()
@@ -185,14 +188,14 @@ namespace RenlaTo
                     "@isemrino", isEmriNo, "@siparisno", siparisNo, "@net", net, "@brut", brut, "@cevrim", cevrim,
                     "@bolge", bolgeKodu, "@takipno", takipNo);
                 komutCalistir(con, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI,"
-                    + "BOLGEKODU,KALITE,URETIM,VARDIYA,SELESAYISI,SELEMIKTARI,PLAKA,CESIT,ISEMRITIPI,SATILDI,REWORK,VIRMANETIKET,GGNLOTNO,TAKIPNO,TRACENUMBER,LOTNO,URETICI)"
+                    + "BOLGEKODU,KALITE,URETIM,VARDIYA,SELESAYISI,SELEMIKTARI,PLAKA,CESIT,ISEMRITIPI,SATILDI,REWORK,VIRMANETIKET,GGNLOTNO,TAKIPNO,TRACENUMBER,LOTNO,URETICI,RENK,TURSAYISI)"
                     + " VALUES ('100',@stokkodu,'',@tarih,'ADET',@cevrim,1,1,@tarih,'G','ADRESLEME',@terminal,@sube,@depo,0,@fisno,@cari,'',0,@etiket,@siparisno,"
-                    + "@bolge,@kalite,@uretim,@vardiya,@selesayisi,0,@plaka,@cesit,@tipi,0,0,'',@ggnlotno,@takipno,@tracenumber,@tracelotno,@uretici)",
+                    + "@bolge,@kalite,@uretim,@vardiya,@selesayisi,0,@plaka,@cesit,@tipi,0,0,'',@ggnlotno,@takipno,@tracenumber,@tracelotno,@uretici,@renk,@tursayisi)",
                     "@stokkodu", stokKodu, "@tarih", tarih, "@cevrim", cevrim, "@terminal", frmGiris.istasyonNo, "@sube", frmGiris.sube_kodu,
                     "@depo", depo, "@fisno", fisNo, "@cari", cari, "@etiket", etiketNumarasi, "@siparisno", siparisNo,
                     "@bolge", bolgeKodu, "@kalite", kalite, "@uretim", uretim, "@vardiya", vardiya, "@selesayisi", seleSayisi,
                     "@plaka", plaka, "@cesit", cesit, "@tipi", isEmriTipi, "@ggnlotno", lotNo, "@takipno", takipNo,
-                    "@tracenumber", traceNumber, "@tracelotno", traceLotNo, "@uretici", uretici);
+                    "@tracenumber", traceNumber, "@tracelotno", traceLotNo, "@uretici", uretici, "@renk", renk, "@tursayisi", turSayisi);
                 komutCalistir(con, "INSERT INTO TBLSTHAR (STOK_KODU,FISNO,STHAR_GCMIK,STHAR_GCKOD,STHAR_TARIH,STHAR_BGTIP,DEPO_KODU,SUBE_KODU,ETIKETNUMARASI) VALUES (@stokkodu,@fisno,@net,'G',@tarih,'U',@depo,@sube,@etiket)",
                     "@stokkodu", stokKodu, "@fisno", fisNo, "@net", net, "@tarih", tarih, "@depo", depo, "@sube", frmGiris.sube_kodu, "@etiket", etiketNumarasi);
                 komutCalistir(con, "INSERT INTO TBLSTOKURS (URETSON_FISNO,URETSON_TARIH,URETSON_MAMUL,URETSON_MIKTAR,URETSON_DEPO,URETSON_SIPNO,ETIKETNUMARASI) VALUES (@fisno,@tarih,@stokkodu,@net,@depo,@isemrino,@etiket)",

@@ -596,6 +596,8 @@ namespace RenlaTo
                         frmBarcode.vardiya = cmbVardiya.Text;
                         frmBarcode.seleAciklama = double.Parse(txtSeleMiktari.Text) + " Adet" +
                            " Dara :" + (double.Parse(txtSeleMiktari.Text) * double.Parse(cmbSele.Text)) + " KG / " + cmbSele.Text + " KG";
+                        frmBarcode.renk = cmbRenk.Text;
+                        frmBarcode.turSayisi = cmbKamyonTurSayisi.Text;
                     }
                     frmBarcode frmGb = new frmBarcode();
                     // The dialog does the recording. The button stays disabled afterwards, so a

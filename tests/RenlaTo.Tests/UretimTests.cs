@@ -67,7 +67,7 @@ namespace RenlaTo.Tests
         {
             Yaz(ekran, "cmbDepo", "1", "cmbBolgeKodu", "B1", "cmbTranspalet", "16", "cmbPalet", "20", "cmbSele", "1,5",
                 "txtSeleMiktari", "40", "cmbPlaka", "35 ABC 35", "cmbRenk", "SARI", "cmbCesit", "SARILOP", "txtAdresKodu", "A1",
-                "txtGGNNo", "GGN1", "cmbKamyonTurSayisi", "1");
+                "txtGGNNo", "GGN1", "cmbKamyonTurSayisi", "2");
         }
 
         static void PlanliAlanlari(Form ekran)
@@ -77,10 +77,13 @@ namespace RenlaTo.Tests
         }
 
         [Fact]
-        public void HammaddeTartimi_OkunandanTranspaletSeleVePaletDusulur()
+        public void HammaddeEtiketi_OkunandanTranspaletSeleVePaletDusulur_RenkTurVeStokAdiKaydedilir()
         {
             IsEmri(frmGiris.parametreAktifStokKoduHammadde, 1, 1);
-            Form ekran = IsEmriSec("frmUretim", "HAMMADDE");
+            // Raw material needs no work order: the settings' stock and its name are on the screen.
+            Form ekran = Ui.Ac("frmUretim", "HAMMADDE");
+            ekranlar.Add(ekran);
+            Assert.Equal("INCIR", Metin(ekran, "txtStokAdi"));
             HammaddeAlanlari(ekran);
 
             Ui.Cagir(ekran, "btnTerazidenOku_Click");
@@ -89,6 +92,11 @@ namespace RenlaTo.Tests
             Assert.Equal("500", Metin(ekran, "txtBrutAgirlik"));
             Assert.Equal("420", Metin(ekran, "txtNetAgirlik"));
             Assert.True(Ui.Calistir(() => Ui.Alan<Button>(ekran, "btnBarkodOlustur").Enabled));
+
+            Ui.Cagir(ekran, "btnBarkodOlustur_Click");
+
+            Assert.Equal(1, Say("SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=1 AND TIPI='HAMMADDE' AND STOK_ADI='INCIR' AND NETAGIRLIK=420"));
+            Assert.Equal(1, Say("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=1 AND GIRISCIKISTIPI='G' AND RENK='SARI' AND TURSAYISI=2"));
         }
 
         [Fact]
