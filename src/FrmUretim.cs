@@ -54,7 +54,8 @@ namespace RenlaTo
                 txtStokKodu.Text = frmGiris.parametreAktifStokKoduHammadde;
             else if (isemriTipi == "2.KALITE")
                 txtStokKodu.Text = frmGiris.parametreAktifStokKoduKalite2;
-            txtStokAdi.Text = stokAdiBul(txtStokKodu.Text);
+            if (txtStokKodu.Text != "")
+                txtStokAdi.Text = stokAdiBul(txtStokKodu.Text);
             btnEtiketSec.Enabled = isemriTipiReworkIslemimi;
             if (terazibaglantiTesti())
                 SeriPorttanVeriOku();
