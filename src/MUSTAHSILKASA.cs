@@ -153,8 +153,8 @@ namespace RenlaTo
         }
 
         /// <summary>
-        /// Returns true when at least one row has this tracking id and barcode. Any exception also
-        /// yields false, the same as no match.
+        /// Returns true when at least one row has this tracking id and barcode. A database error is
+        /// passed on to the caller after the connection is closed.
         /// </summary>
         public static Boolean MustahsilKasaKaydiVarmi(string TAKIPGUD, string BARKOD)
         {
@@ -179,6 +179,7 @@ namespace RenlaTo
             catch
             {
                 baglanti.Close();
+                throw;
             }
             return sonuc;
         }

@@ -486,9 +486,10 @@ namespace RenlaTo
                 myReader.Close();
                 myConn.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 myConn.Close();
+                MessageBox.Show(hata.Message);
             }
         }
 
@@ -865,9 +866,10 @@ namespace RenlaTo
             
             Listele();
             }
-            catch
+            catch (Exception hata)
             {
                 myConn.Close();
+                MessageBox.Show(hata.Message);
             }
         }
 
@@ -910,7 +912,7 @@ namespace RenlaTo
         {
             if (e.KeyCode == Keys.F10)
             {
-                frmRehberMusteriler.kisitKullan = false;
+                frmRehberMusteriler.kisitKullan = true;
                 frmRehberMusteriler f = new frmRehberMusteriler(this, txtCariKodu, frmGiris.sezonMeyvesiHangisi);
                 f.Show();
             }

@@ -63,9 +63,10 @@ namespace RenlaTo
                     baglanti.Dispose();
                     baglanti.Close();
                 }
-                catch
+                catch (Exception hata)
                 {
                     baglanti.Close();
+                    MessageBox.Show(hata.Message);
                 }
             }
 
@@ -95,9 +96,10 @@ namespace RenlaTo
                         baglanti.Dispose();
                         baglanti.Close();
                     }
-                    catch
+                    catch (Exception hata)
                     {
                         baglanti.Close();
+                        MessageBox.Show(hata.Message);
                     }
                 }
 
@@ -128,9 +130,10 @@ namespace RenlaTo
                         baglanti.Dispose();
                         baglanti.Close();
                     }
-                    catch
+                    catch (Exception hata)
                     {
                         baglanti.Close();
+                        MessageBox.Show(hata.Message);
                     }
 
                 }
@@ -159,9 +162,10 @@ namespace RenlaTo
                         baglanti.Dispose();
                         baglanti.Close();
                     }
-                    catch
+                    catch (Exception hata)
                     {
                         baglanti.Close();
+                        MessageBox.Show(hata.Message);
                     }
 
                 }
@@ -182,7 +186,7 @@ namespace RenlaTo
                             " " + txtBaslangicSaati.Text.Replace("'", "''") + "' AND '" +
                             string.Format("{0:yyyy-MM-dd HH:mm:ss}", dtBitisTarihi.EditValue).Replace("00:00:00", "").Trim() + " " + txtBitisSaati.Text.Replace("'", "''") + "'";
                         }
-                        else sqlSorgu = "SELECT FM.FATIRS_NO,FM.TARIH,FM.CARI_KODU,dbo.TRK((SELECT TOP 1 C.CARI_ISIM FROM TBLCASABIT C WHERE FM.CARI_KODu=C.CARI_KOD)) AS CARI_ISIM,S.STOK_KODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,SH.STHAR_GCMIK AS MIKTAR1,(SH.STHAR_GCMIK/PAYDA_1*PAY_1) AS MIKTAR2,(SH.STHAR_GCMIK/PAY2*PAYDA2) AS MIKTAR3,S.PAY_1,S.PAYDA_1,OLCU_BR1,OLCU_BR2,OLCU_BR3,S.PAY2,S.PAYDA2,EA.KOLONBILGI AS TIRKODU FROM TBLSIPATRA SH,TBLSIPAMAS FM,TBLSTSABIT S,ZZZ_EVRAKKAYITLARI EA WHERE EA.EVRAKNUMARASI=FM.FATIRS_NO AND EA.EVRAKTIPI IN ('BEYANNAME','ARACYUKLEME','SEVKIYATONAY') AND SH.STOK_KODU=S.STOK_KODU AND FM.FATIRS_NO=SH.FISNO AND FM.KAPATILMIS='S' " + " AND FM.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd HH:mm:ss}", dtBaslangicTarihi.EditValue).Replace("00:00:00", "").Trim() +
+                        else sqlSorgu = "SELECT FM.FATIRS_NO,FM.TARIH,FM.CARI_KODU,dbo.TRK((SELECT TOP 1 C.CARI_ISIM FROM TBLCASABIT C WHERE FM.CARI_KODu=C.CARI_KOD)) AS CARI_ISIM,S.STOK_KODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,SH.STHAR_GCMIK AS MIKTAR1,(SH.STHAR_GCMIK/PAYDA_1*PAY_1) AS MIKTAR2,(SH.STHAR_GCMIK/PAY2*PAYDA2) AS MIKTAR3,S.PAY_1,S.PAYDA_1,OLCU_BR1,OLCU_BR2,OLCU_BR3,S.PAY2,S.PAYDA2,EA.KOLONBILGI AS TIRKODU FROM TBLSIPATRA SH,TBLSIPAMAS FM,TBLSTSABIT S,ZZZ_EVRAKKAYITLARI EA WHERE EA.EVRAKNUMARASI=FM.FATIRS_NO AND EA.EVRAKTIPI IN ('BEYANNAME','ARACYUKLEME','SEVKIYATONAY') AND EA.KOLONADI='txtTirNo' AND SH.STOK_KODU=S.STOK_KODU AND FM.FATIRS_NO=SH.FISNO AND FM.KAPATILMIS='S' " + " AND FM.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd HH:mm:ss}", dtBaslangicTarihi.EditValue).Replace("00:00:00", "").Trim() +
                             " " + txtBaslangicSaati.Text.Replace("'", "''") + "' AND '" +
                             string.Format("{0:yyyy-MM-dd HH:mm:ss}", dtBitisTarihi.EditValue).Replace("00:00:00", "").Trim() + " " + txtBitisSaati.Text.Replace("'", "''") + "'";
                         DataSet ds = new DataSet();
@@ -194,9 +198,10 @@ namespace RenlaTo
                         baglanti.Dispose();
                         baglanti.Close();
                     }
-                    catch
+                    catch (Exception hata)
                     {
                         baglanti.Close();
+                        MessageBox.Show(hata.Message);
                     }
                 }
 
@@ -229,9 +234,10 @@ namespace RenlaTo
                         baglanti.Dispose();
                         baglanti.Close();
                     }
-                    catch
+                    catch (Exception hata)
                     {
                         baglanti.Close();
+                        MessageBox.Show(hata.Message);
                     }
 
                 }
@@ -261,9 +267,10 @@ namespace RenlaTo
                         baglanti.Dispose();
                         baglanti.Close();
                     }
-                    catch
+                    catch (Exception hata)
                     {
                         baglanti.Close();
+                        MessageBox.Show(hata.Message);
                     }
 
                 }
@@ -296,9 +303,10 @@ namespace RenlaTo
                     baglanti.Dispose();
                     baglanti.Close();
                 }
-                catch
+                catch (Exception hata)
                 {
                     baglanti.Close();
+                    MessageBox.Show(hata.Message);
                 }
 
             }
@@ -329,9 +337,10 @@ namespace RenlaTo
                     baglanti.Dispose();
                     baglanti.Close();
                 }
-                catch
+                catch (Exception hata)
                 {
                     baglanti.Close();
+                    MessageBox.Show(hata.Message);
                 }
 
             }
@@ -362,9 +371,10 @@ namespace RenlaTo
                     baglanti.Dispose();
                     baglanti.Close();
                 }
-                catch
+                catch (Exception hata)
                 {
                     baglanti.Close();
+                    MessageBox.Show(hata.Message);
                 }
 
             }

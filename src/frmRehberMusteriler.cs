@@ -29,7 +29,7 @@ namespace RenlaTo
 		/// Static, so a value set by the checkbox carries over to every later instance of this
 		/// form. Only the Return-key searches and the name-typing search read it.
 		/// </summary>
-		public static bool kisitKullan = false;
+		public static bool kisitKullan = true;
 
 		public string musteriRaporKodu2 = "";
 		private System.Data.SqlClient.SqlConnection Baglanti = new System.Data.SqlClient.SqlConnection(frmGiris.connString);

@@ -127,15 +127,23 @@ namespace RenlaTo
                         this.clsGuncelle.SQLCalistir(str2, 0f);
                         mobilteg.Netsislogkaydet("ZZZ_ADRESYERLESIM", str2, DateTime.Now.ToString(), this.txtFisNo.Text);
                     }
+                    else
+                    {
+                        // No unsold entry row: the label has been sold already.
+                        conn.Close();
+                        this.lblMesaj.Text = "BU ETİKET DAHA ÖNCEDEN ÇIKIŞI YAPILMIŞTIR. KONTROL EDİNİZ!!!";
+                        return;
+                    }
                     conn.Close();
                     this.Listele();
                     this.lblMesaj.Text = this.txtEtiketNumarasi.Text + " NUMARALI ETİKET EKLENDİ.";
                     this.txtEtiketNumarasi.Text = "";
                     this.txtEtiketNumarasi.Focus();
                 }
-                catch
+                catch (Exception hata)
                 {
                     conn.Close();
+                    MessageBox.Show(hata.Message);
                 }
             }
         }
@@ -165,9 +173,10 @@ namespace RenlaTo
                 reader.Close();
                 conn.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 conn.Close();
+                MessageBox.Show(hata.Message);
             }
         }
 
@@ -175,7 +184,7 @@ namespace RenlaTo
         {
             if (e.KeyCode == Keys.F10)
             {
-                frmRehberMusteriler.kisitKullan = false;
+                frmRehberMusteriler.kisitKullan = true;
                 new frmRehberMusteriler(this, this.txtCariKodu, frmGiris.sezonMeyvesiHangisi).Show();
             }
         }

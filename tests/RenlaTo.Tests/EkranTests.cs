@@ -116,8 +116,13 @@ namespace RenlaTo.Tests
             Ui.Calistir(() => Ui.Alan<ComboBox>(ekran, "cmbKasaKodu").SelectedIndex = -1);
             Ui.Cagir(ekran, "btnKaydet_Click");
             Assert.Equal(0L, Convert.ToInt64(Db.Deger("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM")));
-            // The same form filled in full does save.
+            // A save that the database refuses says so.
+            string baglanti = frmGiris.connString;
+            frmGiris.connString = "Data Source=127.0.0.1,1;User ID=sa;Password=x;Connect Timeout=2";
             Doldur(ekran, "B1", "B2", "7");
+            try { Assert.Single(Ui.Cagir(ekran, "btnKaydet_Click")); }
+            finally { frmGiris.connString = baglanti; }
+            // The same form filled in full does save.
             Ui.Cagir(ekran, "btnKaydet_Click");
             Assert.Equal(2L, Convert.ToInt64(Db.Deger("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM")));
             Ui.Kapat(ekran);
@@ -141,11 +146,13 @@ namespace RenlaTo.Tests
             TextBox adi = Ui.Alan<TextBox>(rehber, "txtAdi");
             Ui.Calistir(() => adi.Text = "VEL");
             Assert.Equal(new[] { "M002 VELİ ÖZ" }, kodlar());
+            // The picker opens with the filter checkbox off, so the search keeps to the season.
             Ui.Calistir(() => { Ui.Alan<RadioButton>(rehber, "rbicindeGecen").Checked = true; adi.Text = "KAYA"; });
-            Assert.Equal(new[] { "X003 AYŞE KAYA" }, kodlar());
-            // The filter checkbox off restricts the Return search to the season.
-            Ui.Calistir(() => { Ui.Alan<CheckBox>(rehber, "chkCariFiltreKaldir").Checked = true; Ui.Alan<CheckBox>(rehber, "chkCariFiltreKaldir").Checked = false; });
+            Assert.Empty(kodlar());
             Assert.Equal(new[] { "Kayıt Bulunamadı!!!" }, Ui.Cagir(rehber, "txtAdi_KeyDown", null, new KeyEventArgs(Keys.Return)));
+            // The checkbox on removes the filter.
+            Ui.Calistir(() => { Ui.Alan<CheckBox>(rehber, "chkCariFiltreKaldir").Checked = true; adi.Text = "AYA"; });
+            Assert.Equal(new[] { "X003 AYŞE KAYA" }, kodlar());
             Ui.Calistir(() => frmRehberMusteriler.kisitKullan = false);
 
             // Code search with Return, then the picked row fills the caller's box and closes the picker.
@@ -201,6 +208,11 @@ namespace RenlaTo.Tests
             Assert.Equal("1", cikis["SATILDI"].ToString());
             Assert.Equal(250.5, Convert.ToDouble(cikis["MIKTAR"]));
             Assert.Equal("BU ETİKET DAHA ÖNCEDEN ÇIKIŞI YAPILMIŞTIR. KONTROL EDİNİZ!!!", kaydet("501"));
+            // A label whose entry row is marked sold gets no exit row either.
+            Db.Calistir(giris.Replace("0,0,0,'GGN1'", "0,1,0,'GGN1'"), 100.0, "503", "2.KALITE");
+            Assert.Equal("BU ETİKET DAHA ÖNCEDEN ÇIKIŞI YAPILMIŞTIR. KONTROL EDİNİZ!!!", kaydet("503"));
+            Assert.Equal("503", Ui.Alan<TextBox>(ekran, "txtEtiketNumarasi").Text);
+            Assert.Equal(1L, Convert.ToInt64(Db.Deger("SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE GIRISCIKISTIPI='C'")));
             Assert.Equal("2", Ui.Calistir(() => ((frmStokSatis)ekran).fisNoBulKasaHareket()));
 
             ListView liste = Ui.Alan<ListView>(ekran, "lvDetay");

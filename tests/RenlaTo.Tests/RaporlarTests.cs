@@ -111,10 +111,19 @@ namespace RenlaTo.Tests
         }
 
         [Fact]
-        public void TIR_secenegi_yalniz_irsaliye_sekmesinde_gorunur()
+        public void TIR_secenegi_yalniz_irsaliye_sekmesinde_gorunur_ve_TIR_kodunu_listeler()
         {
+            Db.Temizle("TBLSIPAMAS", "TBLSIPATRA", "TBLSTSABIT", "ZZZ_EVRAKKAYITLARI");
+            Db.Calistir("INSERT INTO TBLSTSABIT (STOK_KODU,STOK_ADI,PAY_1,PAYDA_1,PAY2,PAYDA2) VALUES ('ELMA1','ELMA',1,1,1,1)");
+            Db.Calistir("INSERT INTO TBLSIPAMAS (FATIRS_NO,TARIH,CARI_KODU,KAPATILMIS) VALUES ('IRS1',@p0,'M001','S')", gun.AddHours(9));
+            Db.Calistir("INSERT INTO TBLSIPATRA (FISNO,STOK_KODU,STHAR_GCMIK) VALUES ('IRS1','ELMA1',10)");
+            string evrak = "INSERT INTO ZZZ_EVRAKKAYITLARI (EVRAKNUMARASI,EVRAKTIPI,KOLONADI,KOLONBILGI) VALUES ('IRS1','ARACYUKLEME',@p0,@p1)";
+            Db.Calistir(evrak, "txtTirNo", "TIR7");
+            Db.Calistir(evrak, "txtSofor", "ALİ");
             Form ekran = Ac(4);
             Assert.True(Ui.Calistir(() => Ui.Alan<CheckBox>(ekran, "chkTirIzleme").Visible));
+            Ui.Calistir(() => Ui.Alan<CheckBox>(ekran, "chkTirIzleme").Checked = true);
+            Assert.Equal(new[] { "TIR7" }, Liste(ekran, 5).Rows.Cast<DataRow>().Select(r => r["TIRKODU"].ToString()));
             Ui.Calistir(() => Ui.Alan<TabControl>(ekran, "tabControl1").SelectedIndex = 5);
             Assert.False(Ui.Calistir(() => Ui.Alan<CheckBox>(ekran, "chkTirIzleme").Visible));
             Ui.Kapat(ekran);
