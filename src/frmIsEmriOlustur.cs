@@ -55,8 +55,8 @@ namespace RenlaTo
                 SqlCommand komutsorgu = new SqlCommand(sorgu, conn);
                 komutsorgu.Parameters.AddWithValue("@acik", acik);
                 SqlDataReader oku = komutsorgu.ExecuteReader();
-                // Errors are caught without a message. If reading fails, the list keeps only the
-                // rows added so far.
+                // Errors are shown in a message. If reading fails, the list keeps only the rows
+                // added so far.
                 lvUstSiparis.Items.Clear();
                 while (oku.Read())
                 {
@@ -82,7 +82,7 @@ namespace RenlaTo
                         komut2.Parameters.AddWithValue("@stokKodu", oku["STOK_KODU"].ToString());
                         komut2.Parameters.AddWithValue("@fisNo", oku["FATIRS_NO"].ToString());
                         SqlDataReader okuKomut2 = komut2.ExecuteReader();
-                        if (okuKomut2.Read())
+                        if (okuKomut2.Read() && Double.Parse(okuKomut2["PAY"].ToString()) != 0)
                         {
                             payMiktari = Double.Parse(oku["MIKTAR"].ToString()) / Double.Parse(okuKomut2["PAY"].ToString());
                         }
@@ -112,9 +112,10 @@ namespace RenlaTo
                 oku.Close();
                 conn.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 conn.Close();
+                MessageBox.Show(hata.Message);
             }
         }
         /// <summary>
@@ -176,7 +177,7 @@ namespace RenlaTo
                         komut2.Parameters.AddWithValue("@stokKodu", oku["STOK_KODU"].ToString());
                         komut2.Parameters.AddWithValue("@fisNo", oku["SIPARIS_NO"].ToString());
                         SqlDataReader okuKomut2 = komut2.ExecuteReader();
-                        if (okuKomut2.Read())
+                        if (okuKomut2.Read() && Double.Parse(okuKomut2["PAY"].ToString()) != 0)
                         {
                             payMiktari = Double.Parse(oku["MIKTAR"].ToString()) / Double.Parse(okuKomut2["PAY"].ToString());
                         }
@@ -202,9 +203,10 @@ namespace RenlaTo
                 oku.Close();
                 conn.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 conn.Close();
+                MessageBox.Show(hata.Message);
             }
         }
 
@@ -288,11 +290,10 @@ namespace RenlaTo
             try
             {
                 conn2.Open();
-                string sorgu = "UPDATE TBLFATUNO SET NUMARA=@yeniNumara WHERE NUMARA=@eskiNumara AND (SUBE_KODU = @subeKodu)  AND TIP = @tip";
+                string sorgu = "UPDATE TBLFATUNO SET NUMARA=dbo.fn_nvarcharToInt(NUMARA) WHERE NUMARA=@eskiNumara AND (SUBE_KODU = @subeKodu)  AND TIP = @tip";
                 SqlCommand komut = new SqlCommand(sorgu, conn2);
-                komut.Parameters.AddWithValue("@yeniNumara", durum.ToString());
                 komut.Parameters.AddWithValue("@eskiNumara", eskiNumara ?? "");
-                komut.Parameters.AddWithValue("@subeKodu", (object)frmGiris.sube_kodu ?? "");
+                komut.Parameters.AddWithValue("@subeKodu", (object)subeKodu ?? "");
                 komut.Parameters.AddWithValue("@tip", tip ?? "");
                 komut.ExecuteNonQuery();
                 conn2.Close();
@@ -380,9 +381,9 @@ namespace RenlaTo
                             string olcuBirimi = frmGiris.kullanilanBirimNo 
                                 ;
                             string subeKodu = "0";
-                            // Year, month and day are joined without padding. For example, year
-                            // 2024, month 3, day 5 gives "202435".
-                            string projeKodu = System.DateTime.Today.Year + System.DateTime.Today.Month.ToString() + System.DateTime.Today.Day.ToString() 
+                            // Year, month and day are joined with two-digit month and day. For
+                            // example, year 2024, month 3, day 5 gives "20240305".
+                            string projeKodu = System.DateTime.Today.Year + System.DateTime.Today.Month.ToString("00") + System.DateTime.Today.Day.ToString("00") 
                                 ;
                             SqlConnection conn4 = new SqlConnection(frmGiris.connString);
                             try
@@ -404,7 +405,7 @@ namespace RenlaTo
                                     komut2.Parameters.AddWithValue("@stokKodu", miktar);
                                     komut2.Parameters.AddWithValue("@fisNo", siparisNo);
                                     SqlDataReader okuKomut2 = komut2.ExecuteReader();
-                                    if (okuKomut2.Read())
+                                    if (okuKomut2.Read() && Double.Parse(okuKomut2["PAY"].ToString()) != 0)
                                     {
                                         uretilenMiktar = Double.Parse(oku["STHAR_GCMIK"].ToString()) / Double.Parse(okuKomut2["PAY"].ToString());
                                     }
@@ -428,7 +429,7 @@ namespace RenlaTo
                                 sqlKomut.ExecuteNonQuery();
                                 conn4.Close();
                             }
-                            catch { conn4.Close(); }
+                            catch (Exception hata) { conn4.Close(); MessageBox.Show(hata.Message); }
                         }
                         okuKomut.Close();
                         conn2.Close();

@@ -123,9 +123,10 @@ namespace RenlaTo
                 norvelia.Netsislogkaydet("ETIKETSIL-ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
                                                      DateTime.Now.ToString(), eSil);
             }
-            catch (Exception)
+            catch (Exception hata)
             {
                 con.Close();
+                MessageBox.Show(hata.Message);
             }
 
         }
@@ -585,7 +586,9 @@ namespace RenlaTo
                         frmBarcode.kalite = cmbKalite.Text;
                         frmBarcode.vardiya = cmbVardiya.Text;
                         double sayi = 0;
-                        sayi = double.Parse(txtSeleMiktari.Text) * double.Parse(cmbSele.Text);
+                        // The market checks do not ask for the crates, so an empty count leaves a tare of 0.
+                        if (sayimi(txtSeleMiktari.Text))
+                            sayi = double.Parse(txtSeleMiktari.Text) * double.Parse(cmbSele.Text);
                         frmBarcode.seleAciklama = txtSeleMiktari.Text + " Adet" +
                             "  Dara : " + sayi + " KG";
                     }
@@ -603,6 +606,7 @@ namespace RenlaTo
                     // The dialog does the recording. The button stays disabled afterwards, so a
                     // new scale read is needed before the next label.
                     frmGb.ShowDialog();
+                    frmGb.Dispose();
 
                     if (etiketUretimeKayitEdildimi(etiketNumarasi))
                     {

@@ -278,42 +278,46 @@ namespace RenlaTo
             // until a newline arrives.
             messageTerazidenOkunanBilgiTerazi = sp.ReadExisting().Replace(" ", "") + "\r\n";
             messageTerazidenOkunanBilgiTerazi = sp.ReadLine().Replace(" ", "") + "\r\n";
-            // A reply without "kg" is used only in REWORK2, where it is rebuilt from the net
-            // weight already on screen and not passed to TartimKontrolIslemleri, so the weighing
-            // flag stays as it was.
-            if (messageTerazidenOkunanBilgiTerazi.Contains("kg") == false)
+            // The port raises this event on a worker thread, so the screen is updated on its own thread.
+            Invoke((MethodInvoker)delegate
             {
-                if (isemriTipiReworkIslemimi && isemriTipiReworkTipi == "REWORK2")
+                // A reply without "kg" is used only in REWORK2, where it is rebuilt from the net
+                // weight already on screen and not passed to TartimKontrolIslemleri, so the weighing
+                // flag stays as it was.
+                if (messageTerazidenOkunanBilgiTerazi.Contains("kg") == false)
                 {
-                    txtTeraziDataKG.Text = messageTerazidenOkunanBilgiTerazi.
-                        Replace(",", "").Replace(" ", "").Trim().Replace("kg", "");
-                    messageTerazidenOkunanBilgiTerazi = "ST,GS,-," + txtNetAgirlik.Text + ",0";
-                }
-            }
-            else
-            {
-                // Only a reply that carries a unit and is not already in "ST,GS" form gets wrapped
-                // as "ST,GS,-,<reply>,0". The wrapped text then splits into at least five fields,
-                // so field 3 holds the weight.
-                if ((messageTerazidenOkunanBilgiTerazi.Contains("kg") == true
-                    || messageTerazidenOkunanBilgiTerazi.Contains("KG") == true) &&
-                    messageTerazidenOkunanBilgiTerazi.Contains("ST,GS") == false)
-                {
-                    //kg kaçıyorsa
-                    txtTeraziDataKG.Text = messageTerazidenOkunanBilgiTerazi.
-                        Replace(",", "").Replace(" ", "").Trim().Replace("kg", "");
-                    messageTerazidenOkunanBilgiTerazi = "ST,GS,-," +
-                        messageTerazidenOkunanBilgiTerazi + ",0";
-                    TartimKontrolIslemleri(messageTerazidenOkunanBilgiTerazi);
+                    if (isemriTipiReworkIslemimi && isemriTipiReworkTipi == "REWORK2")
+                    {
+                        txtTeraziDataKG.Text = messageTerazidenOkunanBilgiTerazi.
+                            Replace(",", "").Replace(" ", "").Trim().Replace("kg", "");
+                        messageTerazidenOkunanBilgiTerazi = "ST,GS,-," + txtNetAgirlik.Text + ",0";
+                    }
                 }
                 else
                 {
-                    // An "ST,GS" reply that already has a unit is not weighed again. Only "0 kg"
-                    // is shown, and the weighing flag stays as it was.
-                    txtTeraziDataKG.Text = "0 kg";
-                    messageTerazidenOkunanBilgiTerazi = "ST,GS,-,     0 kg,0";
+                    // Only a reply that carries a unit and is not already in "ST,GS" form gets wrapped
+                    // as "ST,GS,-,<reply>,0". The wrapped text then splits into at least five fields,
+                    // so field 3 holds the weight.
+                    if ((messageTerazidenOkunanBilgiTerazi.Contains("kg") == true
+                        || messageTerazidenOkunanBilgiTerazi.Contains("KG") == true) &&
+                        messageTerazidenOkunanBilgiTerazi.Contains("ST,GS") == false)
+                    {
+                        //kg kaçıyorsa
+                        txtTeraziDataKG.Text = messageTerazidenOkunanBilgiTerazi.
+                            Replace(",", "").Replace(" ", "").Trim().Replace("kg", "");
+                        messageTerazidenOkunanBilgiTerazi = "ST,GS,-," +
+                            messageTerazidenOkunanBilgiTerazi + ",0";
+                        TartimKontrolIslemleri(messageTerazidenOkunanBilgiTerazi);
+                    }
+                    else
+                    {
+                        // An "ST,GS" reply that already has a unit is not weighed again. Only "0 kg"
+                        // is shown, and the weighing flag stays as it was.
+                        txtTeraziDataKG.Text = "0 kg";
+                        messageTerazidenOkunanBilgiTerazi = "ST,GS,-,     0 kg,0";
+                    }
                 }
-            }
+            });
         }
 
         private void TartimKontrolIslemleri(string messageTerazidenOkunanBilgi)
@@ -510,6 +514,7 @@ namespace RenlaTo
                                 // parse, including a zero PAYDA2, falls back to 1.
                                 birimCevrimiKilo = double.Parse(OkuyucuStok["PAY2"].ToString()) /
                                     double.Parse(OkuyucuStok["PAYDA2"].ToString());
+                                if (double.IsInfinity(birimCevrimiKilo) || double.IsNaN(birimCevrimiKilo)) birimCevrimiKilo = 1;
                             }
                             OkuyucuStok.Close();
                             SorguConnStok.Close();
@@ -600,6 +605,7 @@ namespace RenlaTo
                             {
                                 birimCevrimiKilo = double.Parse(OkuyucuStokDiger["PAY2"].ToString()) /
                                     double.Parse(OkuyucuStokDiger["PAYDA2"].ToString());
+                                if (double.IsInfinity(birimCevrimiKilo) || double.IsNaN(birimCevrimiKilo)) birimCevrimiKilo = 1;
                             }
                             OkuyucuStokDiger.Close();
                             SorguConnStokDiger.Close();
@@ -709,8 +715,8 @@ namespace RenlaTo
                             // none was set, so the current time is used.
                             if (isemriEtiketUretimTarihi != "GETDATE()")
                             {
-                                txtUretimTarihi.Text = String.Format("{0:dddd, MMMM d, yyyy}", isemriEtiketUretimTarihi.Replace("'", ""));
-                                txtUretimSaati.Text = String.Format("{0:HH:mm:ss}", isemriEtiketUretimTarihi.Replace("'", ""));
+                                txtUretimTarihi.Text = String.Format("{0:dddd, MMMM d, yyyy}", DateTime.Parse(isemriEtiketUretimTarihi.Replace("'", "")));
+                                txtUretimSaati.Text = String.Format("{0:HH:mm:ss}", DateTime.Parse(isemriEtiketUretimTarihi.Replace("'", "")));
                             }
                             else
                             {
@@ -760,9 +766,11 @@ namespace RenlaTo
                     terazidenHesaplananNetToplam = 0;
                 }
             }
-            catch
+            catch (Exception hata)
             {
-
+                // A value that cannot be read leaves the weights stale, so no label is made from them.
+                lblDepoMesaj.Text = hata.Message;
+                btnBarkodOlustur.Enabled = false;
             }
         }
     }

@@ -100,16 +100,38 @@ namespace RenlaTo.Tests
         }
 
         [Fact]
-        public void IkinciKaliteMarketTartimi_KasaSayisiCarpiCevrim()
+        public void IkinciKaliteMarketTartimi_KasaSayisiCarpiCevrim_EtiketSelesizOlusur()
         {
             IsEmri("K2MARKET", 5, 1);
             Form ekran = IsEmriSec("frmUretim", "2.KALITEMARKET");
-            Yaz(ekran, "cmbDepo", "1", "cmbBolgeKodu", "B1", "cmbTranspalet", "16", "cmbPalet", "20", "cmbUretim", "1", "txtKasaSayisi", "40");
+            Yaz(ekran, "cmbDepo", "1", "cmbBolgeKodu", "B1", "cmbTranspalet", "16", "cmbPalet", "20", "cmbUretim", "1", "txtKasaSayisi", "kırk");
 
+            // A crate count that is not a number leaves no weights to make a label from.
+            Ui.Cagir(ekran, "btnTerazidenOku_Click");
+            Assert.False(Ui.Calistir(() => Ui.Alan<Button>(ekran, "btnBarkodOlustur").Enabled));
+
+            Yaz(ekran, "txtKasaSayisi", "40");
             Ui.Cagir(ekran, "btnTerazidenOku_Click");
 
             Assert.Equal("200", Metin(ekran, "txtNetAgirlik"));
             Assert.True(Ui.Calistir(() => Ui.Alan<Button>(ekran, "btnBarkodOlustur").Enabled));
+
+            // The market label asks for no crate count.
+            Ui.Cagir(ekran, "btnBarkodOlustur_Click");
+            Assert.Equal(1, Say("SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=1 AND NETAGIRLIK=200"));
+        }
+
+        [Fact]
+        public void SifirPaydaliBirimCevrimi_BirOlur()
+        {
+            IsEmri("STK1", 1, 12);
+            Db.Calistir("UPDATE TBLSTSABIT SET PAYDA2=0");
+            Form ekran = IsEmriSec("frmUretim", "PLANLI");
+            PlanliAlanlari(ekran);
+
+            Ui.Cagir(ekran, "btnTerazidenOku_Click");
+
+            Assert.Equal("1", Metin(ekran, "txtBirimCevrimi"));
         }
 
         [Fact]
@@ -163,7 +185,11 @@ namespace RenlaTo.Tests
             PlanliAlanlari(rework);
             Yaz(rework, "txtEtiketNumarasi", eski);
             Ui.Cagir(rework, "btnEtiketSec_Click");
+            DateTime tarih = Convert.ToDateTime(Db.Deger("SELECT TARIH FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=1"));
             Ui.Cagir(rework, "btnBarkodOlustur_Click");
+
+            // The new label keeps the old one's production time.
+            Assert.Equal(tarih.ToString("HH:mm:ss"), Metin(rework, "txtUretimSaati"));
 
             Assert.Equal("2", Ui.Alan<string>(rework, "etiketNumarasi"));
             Assert.Equal(1, Say("SELECT COUNT(*) FROM TBLSTHAR WHERE ETIKETNUMARASI=2 AND FISNO='000000000000002'"));

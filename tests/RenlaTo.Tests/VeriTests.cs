@@ -84,5 +84,22 @@ namespace RenlaTo.Tests
             Assert.Equal(new[] { "000000000000001", "2" }, Ui.Calistir(() => isEmirleri.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(x => x).ToArray()));
             Ui.Kapat(ekran);
         }
+
+        [Fact]
+        public void Uretim_satiri_yazilamazsa_mesaj_gosterilir()
+        {
+            Db.Temizle("TBLSIPAMAS", "TBLSIPATRA", "TBLSTSABIT", "TBLISEMRI", "ZZZ_ISEMIRLERI", "TBLFATUEK");
+            // A stock card without its second unit ratio (PAY2, PAYDA2).
+            Db.Calistir("INSERT INTO TBLSTSABIT (STOK_KODU,STOK_ADI,PAY2,PAYDA2) VALUES ('S2','ERIK',NULL,NULL)");
+            Db.Calistir("INSERT INTO TBLSIPAMAS (FATIRS_NO,SIPARIS_TEST,CARI_KODU,KAPATILMIS,TIPI,TARIH) VALUES ('000000000000201',@p0,'M001','S',2,@p0)", DateTime.Today);
+            Db.Calistir("INSERT INTO TBLSIPATRA (FISNO,STOK_KODU,STHAR_GCMIK,STHAR_GCKOD,STHAR_CARIKOD,STHAR_TESMIK) VALUES ('000000000000201','S2',100,'C','M001',0)");
+
+            Form ekran = Ui.Ac("frmIsEmriOlustur");
+            Ui.Cagir(ekran, "buttonAcikSiparisListele_Click");
+            Ui.Calistir(() => Ui.Alan<ListView>(ekran, "lvUstSiparis").Items[0].Selected = true);
+            Assert.Single(Ui.Cagir(ekran, "btnIsEmriOlustur_Click"));
+            Assert.Equal(0L, Convert.ToInt64(Db.Deger("SELECT COUNT(*) FROM ZZZ_ISEMIRLERI")));
+            Ui.Kapat(ekran);
+        }
     }
 }
