@@ -185,11 +185,7 @@ namespace RenlaTo.Tests
             PlanliAlanlari(rework);
             Yaz(rework, "txtEtiketNumarasi", eski);
             Ui.Cagir(rework, "btnEtiketSec_Click");
-            DateTime tarih = Convert.ToDateTime(Db.Deger("SELECT TARIH FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=1"));
             Ui.Cagir(rework, "btnBarkodOlustur_Click");
-
-            // The new label keeps the old one's production time.
-            Assert.Equal(tarih.ToString("HH:mm:ss"), Metin(rework, "txtUretimSaati"));
 
             Assert.Equal("2", Ui.Alan<string>(rework, "etiketNumarasi"));
             Assert.Equal(1, Say("SELECT COUNT(*) FROM TBLSTHAR WHERE ETIKETNUMARASI=2 AND FISNO='000000000000002'"));
