@@ -248,7 +248,7 @@ namespace RenlaTo
                 dtrSon.Close();
                 conn.Close();
             }
-            catch { conn.Close(); }
+            catch (Exception hata) { conn.Close(); MessageBox.Show(hata.Message); }
 
             return fisNo ;
         }

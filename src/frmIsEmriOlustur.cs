@@ -76,7 +76,7 @@ namespace RenlaTo
                         sorgu = "SELECT ISNULL(STHAR_GCMIK/EKALAN1,0) AS PAY FROM TBLSIPATRA WHERE STOK_KODU=@stokKodu AND FISNO=@fisNo";
                         // A second connection is needed because the reader on conn is still open.
                         // A connection can only serve one open reader at a time.
-                        SqlConnection conn2 = new SqlConnection(frmGiris.connString);
+                        using SqlConnection conn2 = new SqlConnection(frmGiris.connString);
                         conn2.Open();
                         SqlCommand komut2 = new SqlCommand(sorgu, conn2);
                         komut2.Parameters.AddWithValue("@stokKodu", oku["STOK_KODU"].ToString());
@@ -171,7 +171,7 @@ namespace RenlaTo
                     if (mob.tablodanVeriOku("TBLFATUEK", "ACIK14", " WHERE FATIRSNO='" + sqlMetin(oku["SIPARIS_NO"].ToString()) + "' AND FKOD='6'") == "AIR")
                     {
                         sorgu = "SELECT ISNULL(STHAR_GCMIK/EKALAN1,0) AS PAY FROM TBLSIPATRA WHERE STOK_KODU=@stokKodu AND FISNO=@fisNo";
-                        SqlConnection conn2 = new SqlConnection(frmGiris.connString);
+                        using SqlConnection conn2 = new SqlConnection(frmGiris.connString);
                         conn2.Open();
                         SqlCommand komut2 = new SqlCommand(sorgu, conn2);
                         komut2.Parameters.AddWithValue("@stokKodu", oku["STOK_KODU"].ToString());

@@ -355,7 +355,7 @@ namespace RenlaTo
                     string carikodu = "";
                     txtEtiketNumarasi.Text = "";
                     String sorgu = "SELECT dbo.TRK(M.CARI_ISIM) AS CARI_ISIM,M.CARI_KOD,IE.ISEMRINO,IE.SIPARIS_NO,ST.OLCU_BR1,OLCU_BR2,PAY_1,PAYDA_1,OLCU_BR3,PAY2,PAYDA2,IE.* FROM TBLCASABIT M,ZZZ_ISEMIRLERI S,TBLISEMRI IE,TBLSTSABIT ST WHERE IE.STOK_KODU=ST.STOK_KODU AND S.MUSTERIKODU=M.CARI_KOD AND IE.SIPARIS_NO=S.SIPARISNUMARASI AND IE.ISEMRINO=@isemrino ";
-                    SqlConnection con2 = new SqlConnection(frmGiris.connString);
+                    using SqlConnection con2 = new SqlConnection(frmGiris.connString);
                     con2.Open();
                     SqlCommand cmd = new SqlCommand(sorgu, con2);
                     cmd.Parameters.AddWithValue("@isemrino", isemriNumarasi);
