@@ -206,7 +206,7 @@ namespace RenlaTo
                         "@net", net, "@brut", brut, "@stokkodu", stokKodu, "@isemrino", isEmriNo);
                 }
                 con.Close();
-                norvelia.Netsislogkaydet("ZZZ_TABLOURETIM", "URETIM " + etiketNumarasi + " " + frmGiris.girisYapanKullanici, DateTime.Now.ToString(), fisNo);
+                mobilteg.Netsislogkaydet("ZZZ_TABLOURETIM", "URETIM " + etiketNumarasi + " " + frmGiris.girisYapanKullanici, DateTime.Now.ToString(), fisNo);
                 return true;
             }
             catch (Exception hata)

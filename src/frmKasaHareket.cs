@@ -39,7 +39,7 @@ namespace RenlaTo
 
         private Button btnKaydet;
 
-        norvelia clsGuncelle = new norvelia();
+        mobilteg clsGuncelle = new mobilteg();
         private GroupControl groupControl2;
         private ListView lvDetay;
         private ColumnHeader columnHeader1;
@@ -522,7 +522,7 @@ namespace RenlaTo
         {
             string Say = txtFisNo.Text;
             string S = "000000000000000" + Say;
-            txtFisNo.Text = norvelia.sagdanOkuSagaDayali(S, 15).Replace("*", " ");           
+            txtFisNo.Text = mobilteg.sagdanOkuSagaDayali(S, 15).Replace("*", " ");           
         }
 
         public string fisNoBulKasaHareket()
@@ -721,7 +721,7 @@ namespace RenlaTo
                                                                     + ")";
                 SqlCommand myCommand = new SqlCommand(SQL, myConn);
                 myCommand.ExecuteNonQuery();
-                norvelia.Netsislogkaydet("ZZZ_ADRESYERLESIM", SQL, DateTime.Now.ToString(), txtFisNo.Text);
+                mobilteg.Netsislogkaydet("ZZZ_ADRESYERLESIM", SQL, DateTime.Now.ToString(), txtFisNo.Text);
             }
             else
             {
@@ -791,7 +791,7 @@ namespace RenlaTo
                                                                     + ")";
                 SqlCommand myCommand = new SqlCommand(SQL, myConn);
                 myCommand.ExecuteNonQuery();
-                norvelia.Netsislogkaydet("ZZZ_ADRESYERLESIM", SQL, DateTime.Now.ToString(), txtFisNo.Text);
+                mobilteg.Netsislogkaydet("ZZZ_ADRESYERLESIM", SQL, DateTime.Now.ToString(), txtFisNo.Text);
 
                 Degerler = "'" + hedefBolgekodu + "','','','','" + miktar + "','0','" + plaka + "','','KASAHAREKET'" + "," + 0 + "";
                 SQL = "INSERT INTO ZZZ_ADRESYERLESIM"
@@ -859,7 +859,7 @@ namespace RenlaTo
                                                                     + ")";
                 myCommand = new SqlCommand(SQL, myConn);
                 myCommand.ExecuteNonQuery();
-                norvelia.Netsislogkaydet("ZZZ_ADRESYERLESIM", SQL, DateTime.Now.ToString(), txtFisNo.Text);
+                mobilteg.Netsislogkaydet("ZZZ_ADRESYERLESIM", SQL, DateTime.Now.ToString(), txtFisNo.Text);
             }
             myConn.Close();
             

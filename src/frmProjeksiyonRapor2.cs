@@ -61,38 +61,38 @@ namespace RenlaTo
 
                     // A value that double.Parse cannot read throws into the catch, which ends this
                     // refresh with only the rows added so far.
-                    if (double.Parse(norvelia.DegerBosIse(dr["Fissure"].ToString(), "0")) > 0)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["Fissure"].ToString(), "0")) > 0)
                     {
                         lvListe.Items[i].SubItems[2].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[2].ForeColor = Color.White;
                     }
 
-                    if (double.Parse(norvelia.DegerBosIse(dr["Decay"].ToString(), "0")) > 0)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["Decay"].ToString(), "0")) > 0)
                     {
                         lvListe.Items[i].SubItems[3].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[3].ForeColor = Color.White;
                     }
 
-                    if (double.Parse(norvelia.DegerBosIse(dr["BrownStain"].ToString(), "0")) > 0)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["BrownStain"].ToString(), "0")) > 0)
                     {
                         lvListe.Items[i].SubItems[4].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[4].ForeColor = Color.White;
                     }
 
-                    if (double.Parse(norvelia.DegerBosIse(dr["ExtremeMatureSoftRatio"].ToString(), "0")) > 0)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["ExtremeMatureSoftRatio"].ToString(), "0")) > 0)
                     {
                         lvListe.Items[i].SubItems[5].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[5].ForeColor = Color.White;
                     }
 
-                    if (double.Parse(norvelia.DegerBosIse(dr["Collapse"].ToString(), "0")) > 0)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["Collapse"].ToString(), "0")) > 0)
                     {
                         lvListe.Items[i].SubItems[6].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[6].ForeColor = Color.White;
                     }
 
                     // Defect columns are flagged at any value above zero. Exactly 0 stays plain.
-                    if (double.Parse(norvelia.DegerBosIse(dr["TotalError"].ToString(), "0")) > 0)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["TotalError"].ToString(), "0")) > 0)
                     {
                         lvListe.Items[i].SubItems[7].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[7].ForeColor = Color.White;
@@ -100,13 +100,13 @@ namespace RenlaTo
 
                     // Size shares are flagged only above 10. For example, 10 stays plain and 10.5
                     // turns red.
-                    if (double.Parse(norvelia.DegerBosIse(dr["UnderSize"].ToString(), "0")) > 10)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["UnderSize"].ToString(), "0")) > 10)
                     {
                         lvListe.Items[i].SubItems[8].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[8].ForeColor = Color.White;
                     }
 
-                    if (double.Parse(norvelia.DegerBosIse(dr["OverSize"].ToString(), "0")) > 10)
+                    if (double.Parse(mobilteg.DegerBosIse(dr["OverSize"].ToString(), "0")) > 10)
                     {
                         lvListe.Items[i].SubItems[9].BackColor = Color.Red;
                         lvListe.Items[i].SubItems[9].ForeColor = Color.White;

@@ -15,7 +15,6 @@ namespace RenlaTo
         {
             // Quotes are stripped from the label before any query, so every delete, update and log
             // below matches the stripped form rather than the text that was passed in.
-            norvelia mteg = new norvelia();
             string eSil = virmanEtiket.Replace("'", "");
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
@@ -38,7 +37,7 @@ namespace RenlaTo
                     // other.
                     komutCalistir("DELETE FROM TBLSTOKURS WHERE URETSON_FISNO=@fisno AND ETIKETNUMARASI=@etiket",
                                   new SqlParameter("@fisno", fisno), new SqlParameter("@etiket", eSil));
-                    norvelia.Netsislogkaydet("ETIKETSIL-DORLEVEL", eSil + " " + frmGiris.girisYapanKullanici,
+                    mobilteg.Netsislogkaydet("ETIKETSIL-DORLEVEL", eSil + " " + frmGiris.girisYapanKullanici,
                                                     DateTime.Now.ToString(), eSil);
                 }
                 // The reader has to be closed before another reader opens on the same connection.
@@ -62,7 +61,7 @@ namespace RenlaTo
                     {
                         komutCalistir("DELETE FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=@etiket",
                                       new SqlParameter("@etiket", eSil));
-                        norvelia.Netsislogkaydet("ETIKETSIL-URETIMDEN ETIKET SILME", eSil + " " + frmGiris.girisYapanKullanici,
+                        mobilteg.Netsislogkaydet("ETIKETSIL-URETIMDEN ETIKET SILME", eSil + " " + frmGiris.girisYapanKullanici,
                                                 DateTime.Now.ToString(), eSil);
 
                     }
@@ -73,7 +72,7 @@ namespace RenlaTo
                         // for it afterwards.
                         komutCalistir("UPDATE ZZZ_TABLOURETIM SET REWORK=1 WHERE ETIKETNUMARASI=@etiket",
                                       new SqlParameter("@etiket", eSil));
-                        norvelia.Netsislogkaydet("ETIKETSIL-REWORK-üretimden", eSil + " " + frmGiris.girisYapanKullanici,
+                        mobilteg.Netsislogkaydet("ETIKETSIL-REWORK-üretimden", eSil + " " + frmGiris.girisYapanKullanici,
                                                     DateTime.Now.ToString(), eSil);
                     }
 
@@ -93,7 +92,7 @@ namespace RenlaTo
                                     " WHERE STOKKODU=@stokkodu AND ISEMRINO=@isemrino",
                                     new SqlParameter("@net", netagirlik), new SqlParameter("@brut", brutagirlik),
                                     new SqlParameter("@stokkodu", stokkodu), new SqlParameter("@isemrino", isemrino));
-                        norvelia.Netsislogkaydet("ETIKETSIL-ISEMIRLERI", eSil + " " + frmGiris.girisYapanKullanici,
+                        mobilteg.Netsislogkaydet("ETIKETSIL-ISEMIRLERI", eSil + " " + frmGiris.girisYapanKullanici,
                                                     DateTime.Now.ToString(), eSil);
                     }
 
@@ -109,18 +108,18 @@ namespace RenlaTo
                 {
                     komutCalistir("UPDATE ZZZ_ADRESYERLESIM SET SILINDIMI=1,REWORK=1 WHERE GIRISCIKISTIPI='GIRIS' AND (ISEMRITIPI='PLANLI' OR ISEMRITIPI='2.KALITE') AND ETIKETNUMARASI=@etiket AND VIRMANETIKET=@virman",
                                   new SqlParameter("@etiket", eSil), new SqlParameter("@virman", (object)uretilenYeniEtiket ?? ""));
-                    norvelia.Netsislogkaydet("ETIKETSIL-REWORK 0 ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
+                    mobilteg.Netsislogkaydet("ETIKETSIL-REWORK 0 ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
                                                DateTime.Now.ToString(), eSil);
                 }
                 else
                 {
                     komutCalistir("UPDATE ZZZ_ADRESYERLESIM SET SILINDIMI=1,REWORK=1 WHERE GIRISCIKISTIPI='GIRIS' AND (ISEMRITIPI='PLANLI' OR ISEMRITIPI='2.KALITE') AND ETIKETNUMARASI=@etiket AND VIRMANETIKET=@virman",
                                   new SqlParameter("@etiket", eSil), new SqlParameter("@virman", (object)uretilenYeniEtiket ?? ""));
-                    norvelia.Netsislogkaydet("ETIKETSIL-REWORK 1 ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
+                    mobilteg.Netsislogkaydet("ETIKETSIL-REWORK 1 ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
                                               DateTime.Now.ToString(), eSil);
                 }
 
-                norvelia.Netsislogkaydet("ETIKETSIL-ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
+                mobilteg.Netsislogkaydet("ETIKETSIL-ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
                                                      DateTime.Now.ToString(), eSil);
             }
             catch (Exception hata)
@@ -551,7 +550,7 @@ namespace RenlaTo
                     etiketNumarasi = sonKaldigiSira().ToString();
                     // dbo.fn_nvarcharToInt gives the number after a slip (its other callers read it as
                     // YENINUMARA), so this is the new slip; "" means none yet. Slips have fifteen digits.
-                    frmBarcode.fisNo = norvelia.sagdanOkuSagaDayali("000000000000000" + norvelia.DegerBosIse(uretimFisNoAl(), "1"), 15);
+                    frmBarcode.fisNo = mobilteg.sagdanOkuSagaDayali("000000000000000" + mobilteg.DegerBosIse(uretimFisNoAl(), "1"), 15);
                     frmBarcode.isEmriNo = secilenIsEmriNumarasi;
                     frmBarcode.formUretimKaydiIcinmiAcildi = true;
                     frmBarcode.etiketyazdirilsinmi = false;
@@ -697,7 +696,7 @@ namespace RenlaTo
             if (isemriTipi == "")
             {
                 MessageBox.Show("Bu İşlemi Tekrar Yapmalısınız. Bilgi İşleme Bilgi Veriniz No : 2");
-                norvelia.Netsislogkaydet("ZZZ_TABLOURETIM", "HATA KONTROL btnTerazidenOku_Click", DateTime.Now.ToString(), "0");
+                mobilteg.Netsislogkaydet("ZZZ_TABLOURETIM", "HATA KONTROL btnTerazidenOku_Click", DateTime.Now.ToString(), "0");
                 geriBildirim = false;
                 return geriBildirim;
             }

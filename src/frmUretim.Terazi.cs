@@ -49,7 +49,7 @@ namespace RenlaTo
             else if (isemriTipi == "")
             {
                 MessageBox.Show("Bu İşlemi Tekrar Yapmalısınız. Bilgi İşleme Bilgi Veriniz No : 1");
-                norvelia.Netsislogkaydet("ZZZ_TABLOURETIM", "HATA KONTROL frmBarkodOlustur_click", System.DateTime.Now.ToString(), "0");
+                mobilteg.Netsislogkaydet("ZZZ_TABLOURETIM", "HATA KONTROL frmBarkodOlustur_click", System.DateTime.Now.ToString(), "0");
                 return durum = false;
             }
             //Kullanılan birimagirlik zireyde tanımlanmamışsa hata ver tanımla

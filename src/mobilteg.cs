@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 namespace RenlaTo
 {
     /// <summary>
-    /// The screens' database and text helpers; the screens call it as mobilteg and as norvelia.
+    /// The screens' database and text helpers.
     /// </summary>
     public class mobilteg
     {
@@ -136,10 +136,5 @@ namespace RenlaTo
         {
             return string.IsNullOrEmpty(deger) ? varsayilan : deger;
         }
-    }
-
-    /// <summary>The same helper under its second name.</summary>
-    public class norvelia : mobilteg
-    {
     }
 }
