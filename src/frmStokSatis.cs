@@ -99,33 +99,30 @@ namespace RenlaTo
             }
             else
             {
-                string str2;
                 this.lblMesaj.Text = "";
-                string str = "'" + string.Format("{0:yyyy-MM-dd 00:00:00}", this.dtpTarih.Value) + "'";
+                string tarih = "'" + string.Format("{0:yyyy-MM-dd 00:00:00}", this.dtpTarih.Value) + "'";
                 TakipNo = Guid.NewGuid().ToString();
                 SqlConnection conn = new SqlConnection(frmGiris.connString);
                 try
                 {
                     conn.Open();
                     string cmdText = "select * from ZZZ_ADRESYERLESIM WHERE ISEMRITIPI LIKE '%2.KALITE%' AND GIRISCIKISTIPI='G' AND ETIKETNUMARASI=@ETIKETNUMARASI AND SATILDI=0";
-                    SqlCommand command2 = new SqlCommand(cmdText, conn);
-                    command2.Parameters.AddWithValue("@ETIKETNUMARASI", this.txtEtiketNumarasi.Text);
-                    SqlDataReader reader = command2.ExecuteReader();
+                    SqlCommand komut = new SqlCommand(cmdText, conn);
+                    komut.Parameters.AddWithValue("@ETIKETNUMARASI", this.txtEtiketNumarasi.Text);
+                    SqlDataReader reader = komut.ExecuteReader();
                     if (reader.Read())
                     {
-                        string str4 = "BOLGEKODU,KALITE,URETIM,VARDIYA,SELESAYISI,SELEMIKTARI,PLAKA,CESIT,ISEMRITIPI,SATILDI";
-                        object[] objArray1 = new object[] { 
+                        string alanlar = "BOLGEKODU,KALITE,URETIM,VARDIYA,SELESAYISI,SELEMIKTARI,PLAKA,CESIT,ISEMRITIPI,SATILDI";
+                        string degerler = string.Concat(new object[] { 
                             "'", SqlMetin(reader["BOLGEKODU"].ToString()), "','", SqlMetin(reader["KALITE"].ToString()), "','", SqlMetin(reader["URETIM"].ToString()), "','", SqlMetin(reader["VARDIYA"].ToString()), "','", SqlMetin(reader["SELESAYISI"].ToString().Replace(",", ".")), "','0','", SqlMetin(this.txtPlaka.Text), "','','", SqlMetin(reader["ISEMRITIPI"].ToString()), "',1"
-                         };
-                        string str3 = string.Concat(objArray1);
-                        object[] objArray2 = new object[] { 
-                            "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI,", str4, ",REWORK,TURSAYISI,VIRMANETIKET,GGNLOTNO,TAKIPNO,TRACENUMBER,LOTNO,URETICI) VALUES ('100','", SqlMetin(reader["STOKKODU"].ToString()), "','", SqlMetin(reader["PARTINO"].ToString()), "',", str, 
-                            ",'ADET','", SqlMetin(reader["MIKTAR"].ToString().ToString().Replace(",", ".")), "','1','1',", str, ",'C','IRSALIYE','", frmGiris.istasyonNo, "',", frmGiris.sube_kodu, ",'0','", SqlMetin(reader["ID"].ToString()), "','", SqlMetin(this.txtFisNo.Text), "','", SqlMetin(this.txtCariKodu.Text), "','',0,'", SqlMetin(this.txtEtiketNumarasi.Text), "','", SqlMetin(this.txtFisNo.Text), 
-                            "',", str3, ",0,'0','','", SqlMetin(reader["GGNLOTNO"].ToString()), "','", TakipNo, "','", SqlMetin(reader["TRACENUMBER"].ToString()), "','", SqlMetin(reader["LOTNO"].ToString()), "','", SqlMetin(reader["URETICI"].ToString()), "')"
-                         };
-                        str2 = string.Concat(objArray2);
-                        this.clsGuncelle.SQLCalistir(str2, 0f);
-                        mobilteg.Netsislogkaydet("ZZZ_ADRESYERLESIM", str2, DateTime.Now.ToString(), this.txtFisNo.Text);
+                         });
+                        string sorgu = string.Concat(new object[] { 
+                            "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI,", alanlar, ",REWORK,TURSAYISI,VIRMANETIKET,GGNLOTNO,TAKIPNO,TRACENUMBER,LOTNO,URETICI) VALUES ('100','", SqlMetin(reader["STOKKODU"].ToString()), "','", SqlMetin(reader["PARTINO"].ToString()), "',", tarih, 
+                            ",'ADET','", SqlMetin(reader["MIKTAR"].ToString().Replace(",", ".")), "','1','1',", tarih, ",'C','IRSALIYE','", frmGiris.istasyonNo, "',", frmGiris.sube_kodu, ",'0','", SqlMetin(reader["ID"].ToString()), "','", SqlMetin(this.txtFisNo.Text), "','", SqlMetin(this.txtCariKodu.Text), "','',0,'", SqlMetin(this.txtEtiketNumarasi.Text), "','", SqlMetin(this.txtFisNo.Text), 
+                            "',", degerler, ",0,'0','','", SqlMetin(reader["GGNLOTNO"].ToString()), "','", TakipNo, "','", SqlMetin(reader["TRACENUMBER"].ToString()), "','", SqlMetin(reader["LOTNO"].ToString()), "','", SqlMetin(reader["URETICI"].ToString()), "')"
+                         });
+                        this.clsGuncelle.SQLCalistir(sorgu, 0f);
+                        mobilteg.Netsislogkaydet("ZZZ_ADRESYERLESIM", sorgu, DateTime.Now.ToString(), this.txtFisNo.Text);
                     }
                     else
                     {
@@ -155,9 +152,9 @@ namespace RenlaTo
             {
                 conn.Open();
                 string cmdText = "SELECT AY.*,STOKADI=dbo.TRK(S.STOK_ADI),UNVAN=dbo.TRK(M.CARI_ISIM) from ZZZ_ADRESYERLESIM AY,TBLSTSABIT S,TBLCASABIT M WHERE M.CARI_KOD=AY.ASILCARI AND AY.STOKKODU=S.STOK_KODU AND  AY.FISNO=@FISNO AND AY.TIPI='IRSALIYE' AND AY.ISEMRITIPI LIKE '%2.KALITE%' AND AY.GIRISCIKISTIPI='C'";
-                SqlCommand command2 = new SqlCommand(cmdText, conn);
-                command2.Parameters.AddWithValue("@FISNO", this.txtFisNo.Text);
-                SqlDataReader reader = command2.ExecuteReader();
+                SqlCommand komut = new SqlCommand(cmdText, conn);
+                komut.Parameters.AddWithValue("@FISNO", this.txtFisNo.Text);
+                SqlDataReader reader = komut.ExecuteReader();
                 this.lvDetay.Items.Clear();
                 while (reader.Read())
                 {
@@ -209,23 +206,23 @@ namespace RenlaTo
 
         public string fisNoBulKasaHareket()
         {
-            string str = "";
+            string kod = "";
             SqlConnection conn = new SqlConnection(frmGiris.connString);
             string cmdText = "SELECT MAX(dbo.fn_nvarcharToInt(FISNO)) AS YENINUMARA FROM ZZZ_ADRESYERLESIM WHERE TIPI ='IRSALIYE' AND SILINDIMI=0 AND ISEMRITIPI LIKE '%2.KALITE%'";
             try
             {
                 conn.Open();
-                SqlCommand command2 = new SqlCommand(cmdText, conn);
-                SqlDataReader reader = command2.ExecuteReader();
+                SqlCommand komut = new SqlCommand(cmdText, conn);
+                SqlDataReader reader = komut.ExecuteReader();
                 if (reader.Read())
                 {
-                    str = reader["YENINUMARA"].ToString();
+                    kod = reader["YENINUMARA"].ToString();
                 }
                 reader.Close();
                 conn.Close();
-                if (str == "")
+                if (kod == "")
                 {
-                    str = "IRSL00000000001";
+                    kod = "IRSL00000000001";
                 }
             }
             catch
@@ -233,17 +230,16 @@ namespace RenlaTo
                 conn.Close();
                 return "HATA00000000001";
             }
-            if (str == "")
+            if (kod == "")
             {
-                str = "IRSL00000000001";
+                kod = "IRSL00000000001";
             }
-            return str;
+            return kod;
         }
 
         private void FisNumarasiVer()
         {
-            string txtFisNo = this.txtFisNo.Text;
-            this.txtFisNo.Text = mobilteg.sagdanOkuSagaDayali("000000000000000" + txtFisNo, 15).Replace("*", " ");
+            this.txtFisNo.Text = mobilteg.sagdanOkuSagaDayali("000000000000000" + this.txtFisNo.Text, 15).Replace("*", " ");
         }
 
         private void frmStokSatis_Load(object sender, EventArgs e)
