@@ -54,7 +54,7 @@ namespace RenlaTo
 		{
 			// The opening list always filters by report group, using @rapor as given, whatever
 			// kisitKullan holds.
-			birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE RAPOR_KODU2 LIKE @rapor ORDER BY CARI_KOD ASC");
+			musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE RAPOR_KODU2 LIKE @rapor ORDER BY CARI_KOD ASC");
 		}
 		/// <summary>
 		/// KeyPreview is on, so Escape closes the form even while a text box or the list has focus.
@@ -63,13 +63,13 @@ namespace RenlaTo
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				// Eðer tuþ ESC ise pencereyi kapat.
+				// Eğer tuş ESC ise pencereyi kapat.
 				Close();
 			}
 
 		}
 
-		private void birimleriDoldur(string sql, string tarz = "")
+		private void musterileriDoldur(string sql, string tarz = "")
 		{
 			try
 			{
@@ -91,23 +91,23 @@ namespace RenlaTo
 				komut.Parameters.AddWithValue("@tarz", tarz);
 				komut.Parameters.AddWithValue("@kod", txtKodu.Text);
 				komut.Parameters.AddWithValue("@adi", txtAdi.Text);
-				System.Data.SqlClient.SqlDataReader OrtalaReader2 = komut.ExecuteReader();
+				System.Data.SqlClient.SqlDataReader okuyucu = komut.ExecuteReader();
 				// The list is cleared only after the query has run, so a failed query leaves the
 				// previous list on screen.
 				lvListeMusteriler.Items.Clear();
-				while (OrtalaReader2.Read())
+				while (okuyucu.Read())
 				{
-					ListViewItem LLL = lvListeMusteriler.Items.Add(OrtalaReader2["CARI_KOD"].ToString());
-					LLL.SubItems.Add(OrtalaReader2["CARI_ISIM"].ToString());
+					ListViewItem item = lvListeMusteriler.Items.Add(okuyucu["CARI_KOD"].ToString());
+					item.SubItems.Add(okuyucu["CARI_ISIM"].ToString());
 				}
 
-				OrtalaReader2.Close();
+				okuyucu.Close();
 				Baglanti.Close();
 			}
-			catch (System.Data.SqlClient.SqlException myexception)
+			catch (System.Data.SqlClient.SqlException hata)
 			{
 				Baglanti.Close();
-				MessageBox.Show(myexception.Message);
+				MessageBox.Show(hata.Message);
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace RenlaTo
 					}
 
 
-					birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_KOD LIKE @tarz + @kod + '%'" + rapor + " ORDER BY CARI_KOD ASC", tarz);
+					musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_KOD LIKE @tarz + @kod + '%'" + rapor + " ORDER BY CARI_KOD ASC", tarz);
 					// Focus moves to the list so that Return there picks the highlighted row.
 					lvListeMusteriler.Focus();
 					// Items[0] throws on an empty list; the catch below turns that into the
@@ -170,7 +170,7 @@ namespace RenlaTo
 
 					// Both the filter and the shown name go through dbo.TRK, so typed text is
 					// compared against its output, not the raw CARI_ISIM.
-					birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE dbo.TRK(CARI_ISIM) LIKE @tarz + @adi + '%'" + rapor + " ORDER BY CARI_KOD ASC", tarz);
+					musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE dbo.TRK(CARI_ISIM) LIKE @tarz + @adi + '%'" + rapor + " ORDER BY CARI_KOD ASC", tarz);
 					lvListeMusteriler.Focus();
 					if (lvListeMusteriler.Items[0].Text != "") { lvListeMusteriler.Items[0].Selected = true; };
 				}
@@ -190,15 +190,15 @@ namespace RenlaTo
 		private void detay(object sender, System.EventArgs e)
 		{
 
-			string denemem = "";
+			string cariKodu = "";
 			for (int i = 0; i < lvListeMusteriler.Items.Count; i++)
 			{
 				if (lvListeMusteriler.Items[i].Selected == true)
 				{
-					denemem = lvListeMusteriler.Items[i].SubItems[0].Text;
-					if (denemem != "")
+					cariKodu = lvListeMusteriler.Items[i].SubItems[0].Text;
+					if (cariKodu != "")
 					{
-						txtKod.Text = denemem;
+						txtKod.Text = cariKodu;
 						Close();
 
 					}
@@ -238,7 +238,7 @@ namespace RenlaTo
 					rapor = "";
 				}
 
-				birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE dbo.TRK(CARI_ISIM) LIKE @tarz + @adi + '%'" + rapor + " ORDER BY CARI_KOD ASC", tarz);
+				musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE dbo.TRK(CARI_ISIM) LIKE @tarz + @adi + '%'" + rapor + " ORDER BY CARI_KOD ASC", tarz);
 			}
 			catch
 			{
@@ -258,7 +258,7 @@ namespace RenlaTo
 					tarz = "%";
 				}
 				// Typing a code always applies the report-group filter and ignores the checkbox.
-				birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_KOD LIKE @tarz + @kod + '%' AND RAPOR_KODU2 LIKE @rapor ORDER BY CARI_KOD ASC", tarz);
+				musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_KOD LIKE @tarz + @kod + '%' AND RAPOR_KODU2 LIKE @rapor ORDER BY CARI_KOD ASC", tarz);
 			}
 			catch
 			{
