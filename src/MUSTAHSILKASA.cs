@@ -166,8 +166,8 @@ namespace RenlaTo
                 baglanti.Open();
                 SqlCommand KOMUTSATIRI = new SqlCommand("SELECT * FROM ZZZ_MUSTAHSILKASA WHERE TAKIPGUID=@TAKIPGUID AND BARKOD=@BARKOD", baglanti);
                 // A null argument passes the empty check above and is matched as an empty string.
-                KOMUTSATIRI.Parameters.AddWithValue("@TAKIPGUID", (object)TAKIPGUD ?? "");
-                KOMUTSATIRI.Parameters.AddWithValue("@BARKOD", (object)BARKOD ?? "");
+                KOMUTSATIRI.Parameters.AddWithValue("@TAKIPGUID", TAKIPGUD ?? "");
+                KOMUTSATIRI.Parameters.AddWithValue("@BARKOD", BARKOD ?? "");
                 SqlDataReader READER = KOMUTSATIRI.ExecuteReader();
                 if (READER.Read())
                 {
@@ -197,8 +197,8 @@ namespace RenlaTo
             {
                 baglanti.Open();
                 SqlCommand KOMUTSATIRI = new SqlCommand("DELETE FROM ZZZ_MUSTAHSILKASA WHERE TAKIPGUID=@TAKIPGUID AND BARKOD=@BARKOD", baglanti);
-                KOMUTSATIRI.Parameters.AddWithValue("@TAKIPGUID", (object)TAKIPGUD ?? "");
-                KOMUTSATIRI.Parameters.AddWithValue("@BARKOD", (object)BARKOD ?? "");
+                KOMUTSATIRI.Parameters.AddWithValue("@TAKIPGUID", TAKIPGUD ?? "");
+                KOMUTSATIRI.Parameters.AddWithValue("@BARKOD", BARKOD ?? "");
                 sonuc = KOMUTSATIRI.ExecuteNonQuery() > 0;
                 baglanti.Close();
             }
@@ -208,5 +208,5 @@ namespace RenlaTo
             }
             return sonuc;
         }
-    }//CLASS BÝTÝÞ
+    }//CLASS BİTİŞ
 }

@@ -261,7 +261,7 @@ namespace RenlaTo
                 conn2.Open();
                 SqlCommand komut = new SqlCommand(sorgu, conn2);
                 komut.Parameters.AddWithValue("@tip", tip ?? "");
-                komut.Parameters.AddWithValue("@subeKodu", (object)frmGiris.sube_kodu ?? "");
+                komut.Parameters.AddWithValue("@subeKodu", frmGiris.sube_kodu ?? "");
                 SqlDataReader okuKomut = komut.ExecuteReader();
                 if (okuKomut.Read())
                 {
@@ -293,7 +293,7 @@ namespace RenlaTo
                 string sorgu = "UPDATE TBLFATUNO SET NUMARA=dbo.fn_nvarcharToInt(NUMARA) WHERE NUMARA=@eskiNumara AND (SUBE_KODU = @subeKodu)  AND TIP = @tip";
                 SqlCommand komut = new SqlCommand(sorgu, conn2);
                 komut.Parameters.AddWithValue("@eskiNumara", eskiNumara ?? "");
-                komut.Parameters.AddWithValue("@subeKodu", (object)subeKodu ?? "");
+                komut.Parameters.AddWithValue("@subeKodu", subeKodu ?? "");
                 komut.Parameters.AddWithValue("@tip", tip ?? "");
                 komut.ExecuteNonQuery();
                 conn2.Close();
@@ -370,7 +370,7 @@ namespace RenlaTo
                             komutKomut.Parameters.AddWithValue("@miktar", oku["STHAR_GCMIK"].ToString().Replace(",", "."));
                             komutKomut.Parameters.AddWithValue("@teslimTarihi", string.Format("{0:yyyy-MM-dd 00:00:00.000}", DateTime.Today));
                             komutKomut.Parameters.AddWithValue("@siparisNo", siparisNo);
-                            komutKomut.Parameters.AddWithValue("@depoKodu", (object)frmGiris.depoNumarasi ?? "");
+                            komutKomut.Parameters.AddWithValue("@depoKodu", frmGiris.depoNumarasi ?? "");
                             komutKomut.ExecuteNonQuery();
                             conn3.Close();
                             string stokKodu = lvUstSiparis.Items[i].SubItems[0].Text;

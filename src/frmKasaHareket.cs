@@ -470,7 +470,7 @@ namespace RenlaTo
                 myConn.Open();
                 string QRY = "SELECT * FROM ZZZ_BOLGELER WHERE  SEZON=@SEZON ORDER BY BOLGEKODU ASC";
                 SqlCommand cmd = new SqlCommand(QRY, myConn);
-                cmd.Parameters.AddWithValue("@SEZON", Convert.ToString(frmGiris.parametreAktifSezon));
+                cmd.Parameters.AddWithValue("@SEZON", frmGiris.parametreAktifSezon);
                 SqlDataReader myReader = cmd.ExecuteReader();
                 cmbBolgeKodu.Items.Clear();
                 cmbBolgeKodu.Items.Add("");

@@ -87,7 +87,7 @@ namespace RenlaTo
 				System.Data.SqlClient.SqlCommand komut = new System.Data.SqlClient.SqlCommand(sql, Baglanti);
 				// A null report code is sent as an empty string so the parameter always carries a
 				// value.
-				komut.Parameters.AddWithValue("@rapor", (object)musteriRaporKodu2 ?? "");
+				komut.Parameters.AddWithValue("@rapor", musteriRaporKodu2 ?? "");
 				komut.Parameters.AddWithValue("@tarz", tarz);
 				komut.Parameters.AddWithValue("@kod", txtKodu.Text);
 				komut.Parameters.AddWithValue("@adi", txtAdi.Text);

@@ -107,14 +107,14 @@ namespace RenlaTo
                 if (isemriTipiReworkIslemimi)
                 {
                     komutCalistir("UPDATE ZZZ_ADRESYERLESIM SET SILINDIMI=1,REWORK=1 WHERE GIRISCIKISTIPI='GIRIS' AND (ISEMRITIPI='PLANLI' OR ISEMRITIPI='2.KALITE') AND ETIKETNUMARASI=@etiket AND VIRMANETIKET=@virman",
-                                  new SqlParameter("@etiket", eSil), new SqlParameter("@virman", (object)uretilenYeniEtiket ?? ""));
+                                  new SqlParameter("@etiket", eSil), new SqlParameter("@virman", uretilenYeniEtiket ?? ""));
                     mobilteg.Netsislogkaydet("ETIKETSIL-REWORK 0 ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
                                                DateTime.Now.ToString(), eSil);
                 }
                 else
                 {
                     komutCalistir("UPDATE ZZZ_ADRESYERLESIM SET SILINDIMI=1,REWORK=1 WHERE GIRISCIKISTIPI='GIRIS' AND (ISEMRITIPI='PLANLI' OR ISEMRITIPI='2.KALITE') AND ETIKETNUMARASI=@etiket AND VIRMANETIKET=@virman",
-                                  new SqlParameter("@etiket", eSil), new SqlParameter("@virman", (object)uretilenYeniEtiket ?? ""));
+                                  new SqlParameter("@etiket", eSil), new SqlParameter("@virman", uretilenYeniEtiket ?? ""));
                     mobilteg.Netsislogkaydet("ETIKETSIL-REWORK 1 ADRESYERLESIM", eSil + " " + frmGiris.girisYapanKullanici,
                                               DateTime.Now.ToString(), eSil);
                 }
@@ -164,7 +164,7 @@ namespace RenlaTo
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(*) AS SONUC FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=@etiket", con);
                 // A null label is sent as an empty string, because a null value would leave the
                 // parameter without a value.
-                cmd.Parameters.AddWithValue("@etiket", (object)etiketNumarasi ?? "");
+                cmd.Parameters.AddWithValue("@etiket", etiketNumarasi ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
@@ -198,7 +198,7 @@ namespace RenlaTo
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(*) AS SONUC FROM ZZZ_TABLOURETIM WHERE TAKIPNO=@takipno", con);
-                cmd.Parameters.AddWithValue("@takipno", (object)takipNumarasi ?? "");
+                cmd.Parameters.AddWithValue("@takipno", takipNumarasi ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
@@ -243,8 +243,8 @@ namespace RenlaTo
             frmBarcode.bolgeKodu = cmbBolgeKodu.Text;
             frmBarcode.depoKodu = cmbDepo.Text + " " + DepoAdiBul(cmbDepo.Text);
             frmBarcode.QRCODEDATA = kareKodBarkod;
-            frmBarcode.plaka = cmbPlaka.Text.ToString();
-            frmBarcode.cesit = cmbCesit.Text.ToString();
+            frmBarcode.plaka = cmbPlaka.Text;
+            frmBarcode.cesit = cmbCesit.Text;
             frmBarcode.etiketNumarasi = etiketNumarasi;
             frmBarcode.lotNo = txtGGNNo.Text;
             if (isemriTipi == "2.KALITE")
@@ -288,7 +288,7 @@ namespace RenlaTo
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand(sorgu, con);
-                cmd.Parameters.AddWithValue("@etiket", (object)etiketNumarasi ?? "");
+                cmd.Parameters.AddWithValue("@etiket", etiketNumarasi ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
@@ -379,14 +379,14 @@ namespace RenlaTo
                     // The lookup uses the order number chosen in the previous click when the query
                     // above returned no row, because secilenSiparisNumarasiNedir is only set
                     // inside that read.
-                    cmd.Parameters.AddWithValue("@fatirsno", (object)secilenSiparisNumarasiNedir ?? "");
+                    cmd.Parameters.AddWithValue("@fatirsno", secilenSiparisNumarasiNedir ?? "");
                     object acik14 = cmd.ExecuteScalar();
                     if (acik14 != null && acik14.ToString() == "AIR")
                     {
                         sorgu = "SELECT ISNULL(STHAR_GCMIK/EKALAN1,0) AS PAY FROM TBLSIPATRA WHERE STOK_KODU=@stokkodu AND FISNO=@fisno";
                         cmd = new SqlCommand(sorgu, con2);
                         cmd.Parameters.AddWithValue("@stokkodu", stokKodu);
-                        cmd.Parameters.AddWithValue("@fisno", (object)secilenSiparisNumarasiNedir ?? "");
+                        cmd.Parameters.AddWithValue("@fisno", secilenSiparisNumarasiNedir ?? "");
                         dr = cmd.ExecuteReader();
                         if (dr.Read())
                         {
@@ -453,7 +453,7 @@ namespace RenlaTo
                 conn.Open();
                 String sorgu = "SELECT dbo.TRK(DEPO_ISMI) AS DEPO_ISMI  FROM TBLSTOKDP WHERE DEPO_KODU=@depokodu";
                 SqlCommand cmd = new SqlCommand(sorgu, conn);
-                cmd.Parameters.AddWithValue("@depokodu", (object)depo_kodu ?? "");
+                cmd.Parameters.AddWithValue("@depokodu", depo_kodu ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
@@ -482,7 +482,7 @@ namespace RenlaTo
                 conn.Open();
                 String sorgu = "SELECT dbo.TRK(CARI_ISIM) AS UNVAN FROM TBLCASABIT WHERE CARI_KOD=@carikod";
                SqlCommand cmd = new SqlCommand(sorgu, conn);
-                cmd.Parameters.AddWithValue("@carikod", (object)p ?? "");
+                cmd.Parameters.AddWithValue("@carikod", p ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
@@ -570,8 +570,8 @@ namespace RenlaTo
                     frmBarcode.bolgeKodu = cmbBolgeKodu.Text;
                     frmBarcode.depoKodu = cmbDepo.Text + " " + DepoAdiBul(cmbDepo.Text);
                     frmBarcode.QRCODEDATA = kareKodBarkod;
-                    frmBarcode.plaka = cmbPlaka.Text.ToString();
-                    frmBarcode.cesit = cmbCesit.Text.ToString();
+                    frmBarcode.plaka = cmbPlaka.Text;
+                    frmBarcode.cesit = cmbCesit.Text;
                     frmBarcode.etiketNumarasi = etiketNumarasi;
                     frmBarcode.secilenPalet = cmbPalet.Text;
                     frmBarcode.secilenTransPalet = cmbTranspalet.Text;

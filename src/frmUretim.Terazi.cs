@@ -257,7 +257,7 @@ namespace RenlaTo
                 {
                     if (spBaglantiTesti.IsOpen)
                         spBaglantiTesti.Close();
-                    lblDepoMesaj.Text = "Port :" + frmGiris.teraziPortNumarasi + " **** " + hata.Message.ToString();
+                    lblDepoMesaj.Text = "Port :" + frmGiris.teraziPortNumarasi + " **** " + hata.Message;
                     tarti = false;
                     // REWORK2 reports a working scale even when the port fails, because that flow
                     // takes its weights from the screen.
@@ -755,7 +755,7 @@ namespace RenlaTo
                     String DepoAdi = DepoAdiBul(cmbDepo.Text);
                     // The QR text is eight fields joined by semicolons. A semicolon inside any
                     // field would shift the fields that follow it.
-                    kareKodBarkod = txtMusteriKodu.Text + ";" + txtSiparisNo.Text + ";" + txtStokKodu.Text + ";" + txtBirimCevrimi.Text.ToString() +
+                    kareKodBarkod = txtMusteriKodu.Text + ";" + txtSiparisNo.Text + ";" + txtStokKodu.Text + ";" + txtBirimCevrimi.Text +
                         ";" + txtBrutAgirlik.Text + ";" + txtNetAgirlik.Text + ";" + cmbDepo.Text + ";" + DepoAdi;
 
                     this.KareKodResim.Image = KareKodOlustur(kareKodBarkod, 10);

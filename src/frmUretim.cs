@@ -165,7 +165,7 @@ namespace RenlaTo
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("SELECT BARKOD" + birimNo + " AS BARKOD FROM TBLSTSABIT WHERE STOK_KODU=@stokkodu", con);
-                cmd.Parameters.AddWithValue("@stokkodu", (object)stokKodu ?? "");
+                cmd.Parameters.AddWithValue("@stokkodu", stokKodu ?? "");
                 object barkod = cmd.ExecuteScalar();
                 varmi = barkod != null && barkod.ToString().Trim() != "";
                 con.Close();
