@@ -124,15 +124,14 @@ namespace RenlaTo
         /// </summary>
         string sifirAt(string p)
         {
-            string s1 = p;
             string temp = "";
 
-            for (int i = 0; i < s1.Length; i++)
+            for (int i = 0; i < p.Length; i++)
             {
-                string ch = s1.Substring(i, 1);
+                string ch = p.Substring(i, 1);
                 if (ch != "0")
                 {
-                    temp = s1.Substring(i, p.Length - i);
+                    temp = p.Substring(i, p.Length - i);
                     break;
                 }
             }
@@ -219,7 +218,6 @@ namespace RenlaTo
             SqlConnection conn2 = new SqlConnection(frmGiris.connString);
             string sorgu = "SELECT TOP(1) ISEMRINO AS NUMARA, dbo.fn_nvarcharToInt(ISEMRINO) AS YENINUMARA FROM TBLISEMRI ORDER BY KAYITTARIHI DESC";
             string yeniNumara = "";
-            string eskiNumara = "";
             try
             {
                 conn2.Open();
@@ -227,12 +225,10 @@ namespace RenlaTo
                 SqlDataReader okuKomut = komut.ExecuteReader();
                 if (okuKomut.Read())
                 {
-                    eskiNumara = okuKomut["NUMARA"].ToString();
                     yeniNumara = okuKomut["YENINUMARA"].ToString();
                 }
                 else
                 {
-                    eskiNumara = "000000000000001";
                     yeniNumara = "000000000000001";
                 }
                 okuKomut.Close();
@@ -255,7 +251,6 @@ namespace RenlaTo
             SqlConnection conn2 = new SqlConnection(frmGiris.connString);
             string sorgu = "SELECT TOP(1) NUMARA, dbo.fn_nvarcharToInt(NUMARA) AS YENINUMARA FROM TBLFATUNO WHERE TIP=@tip AND SUBE_KODU<>@subeKodu ORDER BY SERI DESC";
             string yeniNumara = "";
-            string eskiNumara = "";
             try
             {
                 conn2.Open();
@@ -265,12 +260,10 @@ namespace RenlaTo
                 SqlDataReader okuKomut = komut.ExecuteReader();
                 if (okuKomut.Read())
                 {
-                    eskiNumara = okuKomut["NUMARA"].ToString();
                     yeniNumara = okuKomut["YENINUMARA"].ToString();
                 }
                 else
                 {
-                    eskiNumara = "";
                     yeniNumara = "";
                 }
                 okuKomut.Close();
@@ -320,7 +313,6 @@ namespace RenlaTo
                 {
                     // Uses the hidden full order number, not the zero-stripped display text.
                     string siparisNo = lvUstSiparis.Items[i].SubItems[9].Text;
-                    string siparisNoGoster = lvUstSiparis.Items[i].SubItems[1].Text;
                     string cariKodu = "";
                     conn.Open();
                     string sorgu = "SELECT SH.*,S.PAY2,S.PAYDA2 FROM TBLSIPATRA SH,TBLSTSABIT S WHERE SH.STOK_KODU=S.STOK_KODU AND  SH.FISNO=@fisNo";
@@ -373,11 +365,7 @@ namespace RenlaTo
                             komutKomut.Parameters.AddWithValue("@depoKodu", frmGiris.depoNumarasi ?? "");
                             komutKomut.ExecuteNonQuery();
                             conn3.Close();
-                            string stokKodu = lvUstSiparis.Items[i].SubItems[0].Text;
-                            string miktar = oku["STOK_KODU"].ToString().Replace(",",".");
-                            string miktar2 = oku["STHAR_GCMIK"].ToString().Replace(",", ".");
-                            string kok = oku["PAY2"].ToString().Replace(",", ".");
-                            string ust = oku["PAYDA2"].ToString().Replace(",", ".");
+                            string stokKodu = oku["STOK_KODU"].ToString().Replace(",",".");
                             string olcuBirimi = frmGiris.kullanilanBirimNo 
                                 ;
                             string subeKodu = "0";
@@ -402,7 +390,7 @@ namespace RenlaTo
                                 {
                                     sorgu = "SELECT ISNULL(STHAR_GCMIK/EKALAN1,0) AS PAY FROM TBLSIPATRA WHERE STOK_KODU=@stokKodu AND FISNO=@fisNo";
                                     SqlCommand komut2 = new SqlCommand(sorgu, conn4);
-                                    komut2.Parameters.AddWithValue("@stokKodu", miktar);
+                                    komut2.Parameters.AddWithValue("@stokKodu", stokKodu);
                                     komut2.Parameters.AddWithValue("@fisNo", siparisNo);
                                     SqlDataReader okuKomut2 = komut2.ExecuteReader();
                                     if (okuKomut2.Read() && Double.Parse(okuKomut2["PAY"].ToString()) != 0)
