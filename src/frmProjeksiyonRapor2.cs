@@ -33,8 +33,7 @@ namespace RenlaTo
                 Baglanti.Open();
                 String SQLSTRING = "SELECT * FROM [SalesMaxPerla].dbo.TUMHATRAPORUVIEW Order By [LineNo] ASC";
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(SQLSTRING, Baglanti);
-                System.Data.SqlClient.SqlDataReader dr;
-                dr = cmd.ExecuteReader();
+                System.Data.SqlClient.SqlDataReader dr = cmd.ExecuteReader();
                 // The list is cleared only after the query has started. If the connection or query
                 // fails, the previous figures stay on screen.
                 lvListe.Items.Clear();

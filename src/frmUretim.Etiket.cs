@@ -252,11 +252,10 @@ namespace RenlaTo
                 frmBarcode.uretim = cmbUretim.Text;
                 frmBarcode.kalite = cmbKalite.Text;
                 frmBarcode.vardiya = cmbVardiya.Text;
-                double sayi = 0;
                 // double.Parse uses the current culture and throws on empty or non-numeric text.
                 // The tare is the crate count times the crate weight. Example: 40 crates × 1.5 kg
                 // gives 60 KG.
-                sayi = double.Parse(txtSeleMiktari.Text) * double.Parse(cmbSele.Text);
+                double sayi = double.Parse(txtSeleMiktari.Text) * double.Parse(cmbSele.Text);
                 frmBarcode.seleAciklama = txtSeleMiktari.Text + " Adet" +
                     "  Dara : " + sayi + " KG";
             }
@@ -276,7 +275,6 @@ namespace RenlaTo
             frmGb.frmBarcode_Load(sender, e);
             frmGb.btnYazdir_Click(sender, e);
             frmGb.temizle();
-            frmGb = null;
         }
 
         private bool etiketVarmi(string etiketNumarasi)
@@ -397,8 +395,7 @@ namespace RenlaTo
                     }
                     con2.Close();
 
-                    string depoKodu = "";
-                    depoKodu = isEmriHangiDepoyaKayitEdilmis(isemriNumarasi);
+                    string depoKodu = isEmriHangiDepoyaKayitEdilmis(isemriNumarasi);
                     // A work order that already has a warehouse locks the combo box to it. If that
                     // code is not in the list, the box keeps its current state.
                     if (depoKodu != "")
@@ -506,15 +503,14 @@ namespace RenlaTo
         /// </summary>
         private string sifirAt(String p)
         {
-            string cumle = p;
             string sonuc = "";
-            for (int i = 0; i < cumle.Length; i++)
+            for (int i = 0; i < p.Length; i++)
             {
-                string karakter = cumle.Substring(i, 1);
+                string karakter = p.Substring(i, 1);
                 if (karakter != "0")
                 {
                     // Takes the rest of the string from the first non-zero character.
-                    sonuc = cumle.Substring(i, p.Length - i);
+                    sonuc = p.Substring(i, p.Length - i);
                     break;
                 }
             }
@@ -625,14 +621,12 @@ namespace RenlaTo
         
         private Image KareKodOlustur(string giris, int kkDuzey)
         {
-            String kkStr = giris;
             QRCodeEncoder qre = new QRCodeEncoder();
             // Byte mode with error level L gives the largest data capacity for a given version.
             qre.QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
             qre.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.L;
             qre.QRCodeVersion = kkDuzey;
-            Bitmap img = qre.Encode(kkStr);
-            return img;
+            return qre.Encode(giris);
 
         }
 

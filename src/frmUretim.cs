@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO.Ports;
 using MessagingToolkit.QRCode.Codec;
-//////(Print Button)////
 
 namespace RenlaTo
 {
