@@ -335,50 +335,50 @@ namespace RenlaTo
             // into six. The weight is field 3 in both, and in the four-field form without the
             // suffix; field 4 is "0".
             string[] teraziDegerleri = messageTerazidenOkunanBilgi.Split(',');
-            string kendininUretimKontrol = "";
+            string okunanAgirlik = "";
             try
             {
                 if (teraziDegerleri.Length == 6)
                 {
-                    kendininUretimKontrol = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    okunanAgirlik = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
                 else if (teraziDegerleri.Length == 5)
                 {
                     //ST,GS,-,     1 004 kg,0
-                    kendininUretimKontrol = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    okunanAgirlik = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
 
                 else if (teraziDegerleri.Length == 4)
                 {
                     //ST,GS,-,     1 215 kg
-                    kendininUretimKontrol = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    okunanAgirlik = teraziDegerleri[3].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
                 else if (teraziDegerleri.Length == 3)
                 {
                     //ST,GS,-,1215
-                    kendininUretimKontrol = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    okunanAgirlik = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
                 else
                 {
                     // Other lengths read index 4, so a reply with fewer than five comma fields
                     // throws and the catch leaves the value empty, which later disables the label
                     // button.
-                    kendininUretimKontrol = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
+                    okunanAgirlik = teraziDegerleri[4].Trim().Replace("kg", "").Replace("KG", "").Trim();
                 }
             }
             catch
             {
-                kendininUretimKontrol = "";
+                okunanAgirlik = "";
             }
 
 
             // Only a stable "ST" reply can set the weighing flag. Any other first field clears the
             // flag and disables the label button.
-            if (teraziDegerleri[0].ToString() == "ST")
+            if (teraziDegerleri[0] == "ST")
             {
-                txtData.Text = "OD:" + kendininUretimKontrol;
+                txtData.Text = "OD:" + okunanAgirlik;
 
-                if (kendininUretimKontrol == "" || sayimi(kendininUretimKontrol) == false)
+                if (okunanAgirlik == "" || sayimi(okunanAgirlik) == false)
                 {
                     this.btnBarkodOlustur.Enabled = false;
                     tartimBasarilimi = false;
@@ -389,7 +389,7 @@ namespace RenlaTo
                     // The dot is replaced by a comma, so this parse expects a culture that uses a
                     // comma as the decimal separator. On failure the operator is told to steady
                     // the scale.
-                    terazidenOkunanBrutToplam = double.Parse(kendininUretimKontrol.Replace(".", ","));
+                    terazidenOkunanBrutToplam = double.Parse(okunanAgirlik.Replace(".", ","));
                     tartimBasarilimi = true;
                 }
                 catch
@@ -491,10 +491,9 @@ namespace RenlaTo
                     if (cmbSele.Text == "") cmbSele.Text = "0";
                     if (txtBirimCevrimi.Text == "") txtBirimCevrimi.Text = "1";
 
-                    double terazidenOkunanNetToplam = 0;
                     // The shown gross is the scale reading minus the transpallet tare. For
                     // example, 516 - 16 = 500.
-                    terazidenOkunanNetToplam = terazidenOkunanBrutToplam - double.Parse(cmbTranspalet.Text);
+                    double terazidenOkunanNetToplam = terazidenOkunanBrutToplam - double.Parse(cmbTranspalet.Text);
 
                     if (isemriTipi == "PLANLI" && txtStokKodu.Text != "")
                     {
