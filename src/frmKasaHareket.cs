@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
@@ -7,8 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-
-#endregion
 
 namespace RenlaTo
 {
