@@ -262,10 +262,6 @@ namespace RenlaTo
                 {
                     yeniNumara = okuKomut["YENINUMARA"].ToString();
                 }
-                else
-                {
-                    yeniNumara = "";
-                }
                 okuKomut.Close();
                 conn2.Close();
                 return yeniNumara;
