@@ -22,6 +22,8 @@ namespace RenlaTo
         public static bool formKapansinmi = false;
         public static string isEmriTipi = "";
         public static bool etiketDuzeltmeMi = false;
+        // A rework label keeps the old label's production time, which the screen shows in uretimTarihi and uretimSaati.
+        public static bool reworkIslemimi = false;
         public static string unvan = "";
         public static string siparisNo = "";
         public static string stokAdi = "";
@@ -105,7 +107,7 @@ namespace RenlaTo
             formUretimKaydiIcinmiAcildi = false;
             etiketyazdirilsinmi = false;
             formKapansinmi = false;
-            etiketDuzeltmeMi = false;
+            etiketDuzeltmeMi = reworkIslemimi = false;
             isEmriTipi = unvan = siparisNo = stokAdi = stokKodu = birimCevrim = brutAgirlik = netAgirlik = "";
             uretimSaati = uretimTarihi = bolgeKodu = depoKodu = QRCODEDATA = plaka = cesit = etiketNumarasi = "";
             lotNo = uretim = kalite = vardiya = seleAciklama = secilenPalet = secilenTransPalet = "";
@@ -169,7 +171,7 @@ namespace RenlaTo
         {
             DateTime tarih;
             // A rework label keeps the old label's production time; a new one is made now.
-            if (!DateTime.TryParseExact(uretimTarihi, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out tarih))
+            if (!reworkIslemimi || !DateTime.TryParseExact(uretimTarihi + " " + uretimSaati, "dddd, MMMM d, yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out tarih))
                 tarih = DateTime.Now;
             string depo = depoKodu.Split(' ')[0];
             string cari = QRCODEDATA.Split(';')[0];

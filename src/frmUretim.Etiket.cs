@@ -563,6 +563,7 @@ namespace RenlaTo
                     frmBarcode.netAgirlik = txtNetAgirlik.Text;
                     frmBarcode.uretimSaati = txtUretimSaati.Text;
                     frmBarcode.uretimTarihi = txtUretimTarihi.Text;
+                    frmBarcode.reworkIslemimi = isemriTipiReworkIslemimi;
                     frmBarcode.bolgeKodu = cmbBolgeKodu.Text;
                     frmBarcode.depoKodu = cmbDepo.Text + " " + DepoAdiBul(cmbDepo.Text);
                     frmBarcode.QRCODEDATA = kareKodBarkod;

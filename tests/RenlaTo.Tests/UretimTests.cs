@@ -184,10 +184,14 @@ namespace RenlaTo.Tests
             Form rework = IsEmriSec("frmUretim", "PLANLI", "REWORK1");
             PlanliAlanlari(rework);
             Yaz(rework, "txtEtiketNumarasi", eski);
+            // An earlier time than the save's, so the new label's rows can only carry it by keeping it.
+            Db.Calistir("UPDATE ZZZ_TABLOURETIM SET TARIH='2026-01-02 03:04:05' WHERE ETIKETNUMARASI=1");
             Ui.Cagir(rework, "btnEtiketSec_Click");
             Ui.Cagir(rework, "btnBarkodOlustur_Click");
 
             Assert.Equal("2", Ui.Alan<string>(rework, "etiketNumarasi"));
+            Assert.Equal(1, Say("SELECT COUNT(*) FROM ZZZ_TABLOURETIM T,ZZZ_ADRESYERLESIM A,TBLSTHAR H,TBLSTOKURS U WHERE T.ETIKETNUMARASI=2 AND A.ETIKETNUMARASI=2 AND H.ETIKETNUMARASI=2 AND U.ETIKETNUMARASI=2"
+                + " AND T.TARIH='2026-01-02 03:04:05' AND A.URETIMTARIHI=T.TARIH AND H.STHAR_TARIH=T.TARIH AND U.URETSON_TARIH=T.TARIH"));
             Assert.Equal(1, Say("SELECT COUNT(*) FROM TBLSTHAR WHERE ETIKETNUMARASI=2 AND FISNO='000000000000002'"));
             Assert.Equal(0, Say("SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=1"));
             Assert.Equal(0, Say("SELECT (SELECT COUNT(*) FROM TBLSTHAR WHERE ETIKETNUMARASI=1)+(SELECT COUNT(*) FROM TBLSTOKURS WHERE ETIKETNUMARASI=1)"));
